@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Acid projectile: on impact leaves an acid pool on the ground carrying this ball's damage.
+/// </summary>
+public class acidBall : MonoBehaviour {
+
+    public GameObject acid;
+    private Quaternion upupup;
+    public float DMG = 1f;
+
+    // Use this for initialization
+    void Start () {
+        upupup = Quaternion.Euler(270f, 0f, 0f);
+    }
+
+    void OnCollisionEnter(Collision other)
+    {
+        foreach (ContactPoint contact in other.contacts)
+        {
+            // Pool is placed at height 0.1 under the contact point, so it sits on flat ground at y
+            // 0 whatever was struck.
+            GameObject f = Instantiate(acid, new Vector3(contact.point.x, 0.1f, contact.point.z), upupup);
+            particleAcid pa = f.GetComponentInChildren<particleAcid>();
+            pa.dmg = DMG;
+            Rigidbody rb = other.gameObject.GetComponent<Rigidbody>();
+            if (rb != null)
+            {
+                // A struck body with a Rigidbody is made kinematic, so physics stops moving it.
+                rb.isKinematic = true;
+            }
+            // Destroy takes effect at the end of the frame, so the loop still runs for every
+            // contact and may spawn several pools.
+            Destroy(this.gameObject);
+        }
+    }
+}

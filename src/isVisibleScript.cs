@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// The mesh stays hidden until the object has entered two visible walls.
+/// </summary>
+public class isVisibleScript : MonoBehaviour {
+
+    public int i;
+    private MeshRenderer mesh;
+
+
+
+    void OnTriggerEnter(Collider other)
+    {
+        if(other.tag == "visibleWall")
+        {
+            i++;
+        }
+    }
+	void Start () {
+        mesh = GetComponent<MeshRenderer>();
+        mesh.enabled = false;
+        i = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	    // Only an exact count of 2 shows the mesh; a third wall does not hide it again.
+	    if(i == 2)
+        {
+            mesh.enabled = true;
+        }
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns this UI element toward mainCamera every frame; mainCamera must be assigned in the
+/// Inspector.
+/// </summary>
+public class lookatscript : MonoBehaviour {
+	private RectTransform position;
+	public Camera mainCamera;
+	// Use this for initialization
+	void Start () {
+		position = GetComponent<RectTransform> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		position.LookAt (mainCamera.transform.position);
+	}
+}

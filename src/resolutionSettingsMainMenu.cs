@@ -1,0 +1,50 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+using System.IO;
+
+public class resolutionSettingsMainMenu : MonoBehaviour
+{
+    public Dropdown drop;
+    Resolution[] resolutions;
+    public static int dropValue;
+
+    void Start()
+    {
+
+        resolutions = Screen.resolutions;
+
+        foreach (Resolution res in resolutions)
+        {
+
+            // Each entry's index matches its index in resolutions, which valueChange relies on.
+            string options = res.width + "x" + res.height;
+            drop.options.Add(new Dropdown.OptionData(options));
+
+        }
+
+        string path;
+        System.Char trenner = Path.DirectorySeparatorChar;
+        string trennerString = trenner.ToString();
+        path = Application.persistentDataPath + trennerString + "Options";
+        // Without an "Options" folder the last entry of Screen.resolutions is picked; otherwise
+        // the static value from this session is used, which is 0 after a restart.
+        if (Directory.Exists(path))
+        {
+            drop.value = dropValue;
+        }
+        else
+        {
+            drop.value = resolutions.Length - 1;
+        }
+
+    }
+
+    public void valueChange()
+    {
+        // Always switches to fullscreen.
+        Screen.SetResolution(resolutions[drop.value].width, resolutions[drop.value].height, true);
+
+        dropValue = drop.value;
+    }
+}
