@@ -44,7 +44,7 @@ public class SaveGamePanel : MonoBehaviour
                 
            
         }
-        if (string.IsNullOrEmpty(inputField.text))
+        if (string.IsNullOrEmpty(inputField.text.Trim()))
         {
             resultText.text = GameObject.Find("LanguageScript").GetComponent<languageScript>().doSaveResultText;
         }

@@ -271,12 +271,13 @@ namespace DALMEZA.Storage
                 // ignored.
                 if (_storageDic.ContainsKey(propName) == false)
                 {
-                    if (propType == "System.Collections.Generic.List<string>")
+                    if (propType == typeof(List<string>).ToString())
                     {
-                        XmlNodeList nList = propNode.SelectNodes("/item");
+                        so.StringList = new List<string>();
+                        XmlNodeList nList = propNode.SelectNodes("item");
                         foreach(XmlNode node in nList)
                         {
-                            so.StringList.Add(node.Value);
+                            so.StringList.Add(node.InnerText);
                         }
                     }
                     _storageDic[propName] = so;
