@@ -14,7 +14,7 @@ public partial class languageScript
 	/// Writes every label in the chosen language and fills the strings other scripts read. Each
 	/// line holds one field's texts in the dropdown order: English, Polish, Spanish, Russian,
 	/// German, Chinese, Turkish, Brazilian Portuguese. DropDown, the dropdown label (set by the
-	/// language methods), the HelpArcher panels, the stars next to the shop stats and the credits'
+	/// language methods), the HelpArcher panel, the stars next to the shop stats and the credits'
 	/// names are left as the scene sets them.
 	/// </summary>
 	void changeLanguage ()
@@ -47,7 +47,7 @@ public partial class languageScript
 		Set (OptionsSaveOptionsPanelEdgeText, "Edge detection", "Wykrywanie krawędzi", "Detección de bordes", "Выделение контуров", "Kantenerkennung", "边缘检测", "Kenar algılama", "Detecção de bordas");
 		Set (OptionsSaveOptionsPanelDepthText, "Depth of field", "Głębia ostrości", "Profundidad de campo", "Глубина резкости", "Tiefenschärfe", "景深", "Alan derinliği", "Profundidade de campo");
 		Set (OptionsSaveOptionsPanelMotionBlurText, "Motion blur", "Rozmycie ruchu", "Desenfoque de movimiento", "Размытие движения", "Bewegungsunschärfe", "动态模糊", "Hareket bulanıklığı", "Desfoque de movimento");
-		Set (areYouSurePanelText, "Are you sure you want to quit?", "Czy na pewno chcesz wyjść?", "¿Seguro que quieres salir?", "Вы уверены, что хотите выйти?", "Willst du wirklich beenden?", "确定要退出吗？", "Çıkmak istediğine emin misin?", "Tem certeza de que deseja sair?");
+		Set (areYouSurePanelText, "Are you sure you want to quit?", "Czy na pewno chcesz wyjść?", "¿Seguro que quieres salir?", "Вы уверены, что хотите выйти?", "Willst du das Spiel wirklich beenden?", "确定要退出吗？", "Çıkmak istediğine emin misin?", "Tem certeza de que deseja sair?");
 		Set (areYouSurePanelYesText, "Yes", "Tak", "Sí", "Да", "Ja", "是", "Evet", "Sim");
 		Set (areYouSurePanelNoText, "No", "Nie", "No", "Нет", "Nein", "否", "Hayır", "Não");
 
@@ -153,7 +153,7 @@ public partial class languageScript
 		Set (MainHudShopMinigunDamageText, "Damage", "Obrażenia", "Daño", "Урон", "Schaden", "伤害", "Hasar", "Dano");
 		Set (MainHudShopMinigunSpeedText, "Speed", "Szybkość", "Velocidad", "Скорость", "Tempo", "速度", "Hız", "Velocidade");
 		Set (MainHudShopSlowerNameText, "Slower", "Spowalniacz", "Ralentizador", "Замедлитель", "Verlangsamer", "减速塔", "Yavaşlatıcı", "Retardador");
-		Set (MainHudShopSlowerDescriptionText, "Slows down every enemy in its range.", "Spowalnia wszystkich wrogów w swoim zasięgu.", "Ralentiza a todos los enemigos a su alcance.", "Замедляет всех врагов в радиусе действия.", "Verlangsamt alle Gegner in seiner Reichweite.", "减慢范围内所有敌人的速度。", "Menzilindeki tüm düşmanları yavaşlatır.", "Deixa lentos todos os inimigos ao seu alcance.");
+		Set (MainHudShopSlowerDescriptionText, "Slows down every enemy in its range.", "Spowalnia wszystkich wrogów w swoim zasięgu.", "Ralentiza a todos los enemigos a su alcance.", "Замедляет всех врагов в радиусе действия.", "Verlangsamt alle Gegner in seiner Reichweite.", "减慢范围内所有敌人的速度。", "Menzilindeki tüm düşmanları yavaşlatır.", "Desacelera todos os inimigos ao seu alcance.");
 		Set (MainHudShopSlowerCostText, "Cost", "Koszt", "Coste", "Цена", "Kosten", "价格", "Fiyat", "Custo");
 		Set (MainHudShopSlowerDamageText, "Damage", "Obrażenia", "Daño", "Урон", "Schaden", "伤害", "Hasar", "Dano");
 		Set (MainHudShopSlowerSpeedText, "Speed", "Szybkość", "Velocidad", "Скорость", "Tempo", "速度", "Hız", "Velocidade");
@@ -236,6 +236,18 @@ public partial class languageScript
 		Set (treePanelWithStats3Text, "Each tier adds damage for every hero level.", "Każdy poziom dodaje obrażenia za każdy poziom bohatera.", "Cada nivel añade daño por cada nivel del héroe.", "Каждая ступень добавляет урон за каждый уровень героя.", "Jede Stufe erhöht den Schaden pro Heldenstufe.", "每一级按英雄等级增加伤害。", "Her kademe, kahramanın her seviyesi için hasar ekler.", "Cada nível adiciona dano por nível do herói.");
 		Set (treeHPtext, "Health", "Zdrowie", "Vida", "Здоровье", "Gesundheit", "生命", "Sağlık", "Vida");
 		Set (treeDMGtext, "Damage", "Obrażenia", "Daño", "Урон", "Schaden", "伤害", "Hasar", "Dano");
+		Set (HelpArcherText1, "W: walk forward", "W: idź do przodu", "W: avanzar", "W: идти вперёд", "W: vorwärts gehen", "W：向前走", "W: ileri yürü", "W: andar para frente");
+		Set (HelpArcherText2, "S: walk back", "S: idź do tyłu", "S: retroceder", "S: идти назад", "S: rückwärts gehen", "S：向后走", "S: geri yürü", "S: andar para trás");
+		Set (HelpArcherText3, "Right mouse button and mouse: turn", "Prawy przycisk i mysz: obrót", "Botón derecho y ratón: girar", "Правая кнопка и мышь: поворот", "Rechte Maustaste und Maus: drehen", "鼠标右键加移动：转向", "Sağ fare tuşu ve fare: dön", "Botão direito e mouse: virar");
+		Set (HelpArcherText4, "Left mouse button: shoot a bolt", "Lewy przycisk myszy: strzał bełtem", "Botón izquierdo: disparar un virote", "Левая кнопка мыши: выстрел болтом", "Linke Maustaste: Bolzen schießen", "鼠标左键：射出弩箭", "Sol fare tuşu: ok at", "Botão esquerdo: disparar um virote");
+		Set (HelpArcherText5, "D: shoot an energy bolt", "D: strzał bełtem energetycznym", "D: disparar un virote de energía", "D: выстрел энергетическим болтом", "D: Energiebolzen schießen", "D：射出能量弩箭", "D: enerji oku at", "D: disparar um virote de energia");
+		Set (HelpArcherText6, "A: shoot a burst bolt", "A: strzał bełtem rozpryskowym", "A: disparar un virote de ráfaga", "A: выстрел разрывным болтом", "A: Streubolzen schießen", "A：射出散射弩箭", "A: patlayıcı ok at", "A: disparar um virote de rajada");
+		Set (HelpArcherText7, "E: buy an energy bolt", "E: kup bełt energetyczny", "E: comprar un virote de energía", "E: купить энергетический болт", "E: Energiebolzen kaufen", "E：购买能量弩箭", "E: enerji oku satın al", "E: comprar um virote de energia");
+		Set (HelpArcherText8, "Q: buy a burst bolt", "Q: kup bełt rozpryskowy", "Q: comprar un virote de ráfaga", "Q: купить разрывной болт", "Q: Streubolzen kaufen", "Q：购买散射弩箭", "Q: patlayıcı ok satın al", "Q: comprar um virote de rajada");
+		Set (HelpArcherText9, "C: skill tree", "C: drzewko umiejętności", "C: árbol de habilidades", "C: древо навыков", "C: Fähigkeitenbaum", "C：技能树", "C: yetenek ağacı", "C: árvore de habilidades");
+		Set (HelpArcherText10, "H: help", "H: pomoc", "H: ayuda", "H: помощь", "H: Hilfe", "H：帮助", "H: yardım", "H: ajuda");
+		Set (HelpArcherText11, "Space or 3 at the main tower: enter it", "Spacja lub 3 przy głównej wieży: wejdź do niej", "Espacio o 3 junto a la torre principal: entrar", "Пробел или 3 у главной башни: войти", "Leertaste oder 3 am Hauptturm: betreten", "在主塔旁按空格或3：进入主塔", "Ana kulede Boşluk veya 3: içeri gir", "Espaço ou 3 na torre principal: entrar");
+		Set (HelpArcherText12, "1: back to the map view", "1: powrót do widoku mapy", "1: volver a la vista del mapa", "1: вернуться к виду карты", "1: zurück zur Kartenansicht", "1：返回地图视角", "1: harita görünümüne dön", "1: voltar à visão do mapa");
 		Set (ArcherHudGameOverRestartText, "Restart", "Od nowa", "Reiniciar", "Заново", "Neustart", "重新开始", "Yeniden başla", "Reiniciar");
 		Set (ArcherHudGameOverExitText, "Exit", "Wyjście", "Salir", "Выход", "Beenden", "退出", "Çıkış", "Sair");
 		Set (ArcherHudGameOverPanelText, "Game over", "Koniec gry", "Fin del juego", "Игра окончена", "Spiel vorbei", "游戏结束", "Oyun bitti", "Fim de jogo");

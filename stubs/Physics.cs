@@ -187,7 +187,7 @@ namespace UnityEngine
 		static void Send (Collider to, string message, object arg)
 		{
 			foreach (MonoBehaviour mb in to.gameObject.GetComponents<MonoBehaviour> ())
-				if (!mb.destroyed && mb.enabled && mb.awoken) Engine.Call (mb, message, arg);
+				if (!mb.destroyed && mb.awoken) Engine.Call (mb, message, arg);
 		}
 
 		internal static void Step (float dt)
