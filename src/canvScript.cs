@@ -39,7 +39,16 @@ public class canvScript : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-     
+        // Scene index 11 is the tutorial: the shop shown (this Canvas enabled) marks step2_1 once.
+        if (Application.loadedLevel == 11 && GetComponent<Canvas>().enabled)
+        {
+            TutorialScript tutorial = GameObject.FindWithTag("tutorial").GetComponent<TutorialScript>();
+            if (tutorial != null && !tutorial.step2_1)
+            {
+                tutorial.source.PlayOneShot(tutorial.done);
+                tutorial.step2_1 = true;
+            }
+        }
     }
     void Start() {
         source = GetComponent<AudioSource>();
