@@ -63,8 +63,6 @@ public class agent : MonoBehaviour {
 		archer = GameObject.FindGameObjectWithTag ("Player");
         if (archer != null) {health = archer.GetComponent<archerVer1>();}
 
-		// Throws IndexOutOfRange if i passes the end of points; the one-second przeskok lock keeps
-		// i from advancing more than once per waypoint visit.
 		dist = Vector3.Distance (points [i].position, transform.position);
 
 		if (archer != null && health.isDead == false) {
@@ -106,8 +104,8 @@ public class agent : MonoBehaviour {
 
         
         // Advancing sets a one-second lock so the waypoint counter is not bumped again on the next
-        // frames while the enemy is still inside the 1-unit radius.
-        if (dist <= 1 && przeskok == false) {
+        // frames while the enemy is still inside the 1-unit radius; i stops at the last point.
+        if (dist <= 1 && przeskok == false && i < points.Length - 1) {
 			i++;
 			przeskok = true;
 		}

@@ -52,7 +52,23 @@ public class respEnemy : MonoBehaviour
     /// they point at the last enemy made.
     /// </summary>
     private Slider slider;              //SLIDER
-    private health health;              //HEALTH COMPONENT
+    private health healthComponent;
+    /// <summary>
+    /// Setting it gives the enemy the camera links (CamM, CamMT, CamA) of the terrain's mouseclick2,
+    /// as spawner does.
+    /// </summary>
+    private health health               //HEALTH COMPONENT
+    {
+        get { return healthComponent; }
+        set
+        {
+            healthComponent = value;
+            mouseclick2 c1 = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
+            healthComponent.CamM = c1.CamM;
+            healthComponent.CamMT = c1.CamMT;
+            healthComponent.CamA = c1.CamA;
+        }
+    }
     private agent agent;                //AGENT COMPONENT
     /// <summary>
     /// Time since the last release tick in the current wave. Set to 0 after every tick, including

@@ -203,7 +203,7 @@ namespace UnityStandIn
 				DestroyNow (d.obj);
 			}
 			if (pendingScene >= 0) {
-				if (pendingOp != null && pendingOp.progress < 0.9f) pendingOp.progress = 0.9f;
+				if (pendingOp != null && pendingOp.progress < 0.9f) pendingOp.progress = Mathf.Min (0.9f, pendingOp.progress + 0.45f);
 				else LoadNow ();
 			}
 		}

@@ -30,7 +30,8 @@ namespace UnityEngine
 {
 	public class RectTransform : Transform
 	{
-		public Vector2 sizeDelta = new Vector2 (100, 100), anchoredPosition;
+		public Vector2 sizeDelta = new Vector2 (100, 100);
+		public Vector2 anchoredPosition { get => new Vector2 (localPosition.x, localPosition.y); set => localPosition = new Vector3 (value.x, value.y, localPosition.z); }
 		public Rect rect => new Rect (-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y);
 	}
 }
