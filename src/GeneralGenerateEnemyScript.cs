@@ -179,8 +179,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 		if (spawn == false)
 		{
 			timer2 += Time.deltaTime;
-			// The first countdown shows 90 seconds, but the i != -1 check below means this script
-			// never leaves wave -1 by itself; spawn or i must be changed from outside.
+			// The first countdown shows 90 seconds and then starts the first wave.
 			if (i == -1) {
 				intTime = (int)(90 - timer2);
 			} else {
@@ -191,8 +190,9 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 			wave3.text = intTime.ToString();
 			
 			
-			if (timer2 >= howMuchTimeForPlayer && i != -1)
+			if (timer2 >= (i == -1 ? 90 : howMuchTimeForPlayer))
 			{
+				i = Mathf.Max(i, 0);
 				spawn = true;
 				timer2 = 0;
 			}

@@ -107,10 +107,7 @@ public class WaveTests : WaveLevel
 		Assert.Equal ("83", gen.wave1.text);
 		Assert.Empty (Object.FindObjectsOfType<health> ());
 
-		gen.i = 0; gen.timer2 = 0;
-		EngineHost.Step ();
-		Assert.Equal (new[] { "4", "4", "4" }, Texts ());
-		EngineHost.Run (5.2f);
+		EngineHost.Run (84.1f);
 		Assert.Equal (new[] { "Wave: 1", "Wave: 1", "Wave: 1" }, Texts ());
 		Assert.Empty (Object.FindObjectsOfType<health> ());
 		EngineHost.Run (1.1f);
