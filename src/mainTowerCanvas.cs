@@ -334,8 +334,8 @@ public class mainTowerCanvas : MonoBehaviour {
 			monetka.g -= priceMinigun;
 			buyLevelMinigun ++;
 			
-			// Reaching level 9 multiplies the level-8 balance damage by 0.05.
-			minigunScript.dmg = (float)(balance.minigunMTDMGLevel8 * 0.05);
+			// Reaching level 9 multiplies the level-9 balance damage by 0.05.
+			minigunScript.dmg = (float)(balance.minigunMTDMGLevel9 * 0.05);
 			minigunScript.speed = 0.05F;		
 			// After level 9 the price is never charged again. The label shows "Max".
 			priceMinigun = balance.minigunMTPriceLevel9;

@@ -176,7 +176,7 @@ public class specialattack : MonoBehaviour
 		priceCanon = balance.canonBallPriceLevel1;
 		priceBomber = balance.bomberPriceLevel1;
 		maxDamageFireball = balance.fireballDmGLevel1;
-		maxDamageRockets = balance.fireballDmGLevel1;
+		maxDamageRockets = balance.rocketsDmGLevel1;
 		maxDamageCanonBall = balance.canonBallDmgLevel1;
 		maxDamageBomber = balance.bomberDmGLevel1;
 		towers[0].SetActive(false);
@@ -1564,7 +1564,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel9;
-				damageRockets = balance.fireballDmGLevel9;
+				damageRockets = balance.rocketsDmGLevel9;
 				lvl2.text = "/////////";
 				price2.text = "Max";
 				source2.PlayOneShot(buyClip);
@@ -1574,7 +1574,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel8;
-				damageRockets = balance.fireballDmGLevel8;
+				damageRockets = balance.rocketsDmGLevel8;
 				lvl2.text = "////////";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
@@ -1584,7 +1584,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel7;
-				damageRockets = balance.fireballDmGLevel7;
+				damageRockets = balance.rocketsDmGLevel7;
 				towers[3].SetActive(false);
 				towers[4].SetActive(false);
 				towers[5].SetActive(true);
@@ -1598,7 +1598,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel6;
-				damageRockets = balance.fireballDmGLevel6;
+				damageRockets = balance.rocketsDmGLevel6;
 				lvl2.text = "//////";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
@@ -1608,7 +1608,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel5;
-				damageRockets = balance.fireballDmGLevel5;
+				damageRockets = balance.rocketsDmGLevel5;
 				lvl2.text = "/////";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
@@ -1618,7 +1618,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel4;
-				damageRockets = balance.fireballDmGLevel4;
+				damageRockets = balance.rocketsDmGLevel4;
 				towers[3].SetActive(false);
 				towers[4].SetActive(true);
 				towers[5].SetActive(false);
@@ -1632,7 +1632,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel3;
-				damageRockets = balance.fireballDmGLevel3;
+				damageRockets = balance.rocketsDmGLevel3;
 				lvl2.text = "///";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
@@ -1642,7 +1642,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel2;
-				damageRockets = balance.fireballDmGLevel2;
+				damageRockets = balance.rocketsDmGLevel2;
 				lvl2.text = "//";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
@@ -1652,7 +1652,7 @@ public class specialattack : MonoBehaviour
 				golds.g -= priceRocketLaucher;
 				RocketLaucherI++;
 				priceRocketLaucher = balance.rocketsPriceLevel1;
-				damageRockets = balance.fireballDmGLevel1;
+				damageRockets = balance.rocketsDmGLevel1;
 				towers[3].SetActive(true);
 				towers[4].SetActive(false);
 				towers[5].SetActive(false);
