@@ -131,6 +131,9 @@ public class mouseclicks : MonoBehaviour{
 						script1.CamM = CamM;
 						script1.CamMT = CamMT;
 						script1.CamA = CamA;
+						// The built tower's panel and range join the ones a click hides.
+						canvList.Add(tower.GetComponentInChildren<Canvas>());
+						meshRendList.Add(tower.GetComponentInChildren<MeshRenderer>());
 						
 						Destroy(mark);
 						Destroy(turretGhost);
