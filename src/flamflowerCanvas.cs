@@ -47,8 +47,8 @@ class		flamflowerCanvas: MonoBehaviour {
 						activeTower2.SetActive(false);
 						activeTower3.SetActive(false);
 						dmg1 = flameParticle1.GetComponent<flameAngular>();
-						dmg2 = flameParticle1.GetComponent<flameAngular>();
-						dmg3 = flameParticle1.GetComponent<flameAngular>();
+						dmg2 = flameParticle2.GetComponent<flameAngular>();
+						dmg3 = flameParticle3.GetComponent<flameAngular>();
 						colliderRange = rangeTower.GetComponent<SphereCollider>();
 
 						// Prices and damage come from BalanceScript on the object named "Terrain",

@@ -98,11 +98,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel9;
 			light9.color = lightA;
 			source.PlayOneShot (buy);
-			// Damage from level 2 onward is read from the red minigun balance fields, while prices
-			// come from the green ones.
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel9 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel9 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel9 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel9 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel9 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel9 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -114,9 +112,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel8;
 			light8.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel8 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel8 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel8 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel8 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel8 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel8 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -133,9 +131,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel7;
 			light7.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel7 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel7 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel7 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel7 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel7 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel7 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -147,9 +145,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel6;
 			light6.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel6 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel6 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel6 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel6 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel6 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel6 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -161,9 +159,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel5;
 			light5.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel5 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel5 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel5 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel5 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel5 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel5 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -178,9 +176,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel4;
 			light4.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel4 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel4 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel4 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel4 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel4 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel4 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -192,9 +190,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel3;
 			light3.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel3 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel3 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel3 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel3 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel3 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel3 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;
@@ -206,9 +204,9 @@ public class minigunGreenCanvas : MonoBehaviour {
 			price = balance.greenMinigunPriceLevel2;
 			light2.color = lightA;
 			source.PlayOneShot (buy);
-			miniG1.dmg = balance.redMiniGunDMGPerSecLevel2 / 20;
-			miniG2.dmg = balance.redMiniGunDMGPerSecLevel2 / 20;
-			miniG3.dmg = balance.redMiniGunDMGPerSecLevel2 / 20;
+			miniG1.dmg = balance.greenMiniGunDMGPerSecLevel2 / 20;
+			miniG2.dmg = balance.greenMiniGunDMGPerSecLevel2 / 20;
+			miniG3.dmg = balance.greenMiniGunDMGPerSecLevel2 / 20;
 			range1.radius ++;
 			range2.radius ++;
 			range3.radius ++;

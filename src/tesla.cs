@@ -93,7 +93,7 @@ public class tesla : MonoBehaviour {
                 enemies.Remove(enemies[i]);
                 Destroy(instanceBeemPrefabs[i]);
                 instanceBeemPrefabs.Remove(instanceBeemPrefabs[i]);
-                timers.Remove(timers[i]);
+                timers.RemoveAt(i);
                 enter = false;
             }
         }
@@ -127,7 +127,7 @@ public class tesla : MonoBehaviour {
                     enemies.Remove(enemies[i]);
                     Destroy(instanceBeemPrefabs[i]);
                     instanceBeemPrefabs.Remove(instanceBeemPrefabs[i]);
-                    timers.Remove(timers[i]);
+                    timers.RemoveAt(i);
                     enter = false;
                 }
             }

@@ -69,7 +69,7 @@ public class transformTurret : MonoBehaviour {
 				}else if(radius.radius == 14){
 					Instantiate(hitPrefab9 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab9.transform.rotation);
 				}
-				for(int i=0;i < enemies.Count;i++){
+				for(int i=enemies.Count-1;i >= 0;i--){
 					if(enemies[i] == null){
 						enemies.Remove(enemies[i]);
 					}else{
