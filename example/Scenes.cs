@@ -106,6 +106,9 @@ public static class Scenes
 		s.effects = new Toggle[6];
 		string[] effectNames = { "Bloom", "Antialiasing", "Vignette", "Edge", "Depth", "Motion" };
 		for (int i = 0; i < 6; i++) s.effects[i] = Make (effectNames[i], s.optionsPanel.transform).AddComponent<Toggle> ();
+		// As the scene was saved: the highest level and every effect on.
+		s.levels[5].isOn = true;
+		foreach (Toggle t in s.effects) t.isOn = true;
 		GraphicsScript g = s.graphics;
 		(g.toggle0, g.toggle1, g.toggle2, g.toggle3, g.toggle4, g.toggle5) = (s.levels[0], s.levels[1], s.levels[2], s.levels[3], s.levels[4], s.levels[5]);
 		(g.toggleBloom, g.toggleAntialiasing, g.toggleVignette, g.toggleEdge, g.toggleDepth, g.toggleMotion) = (s.effects[0], s.effects[1], s.effects[2], s.effects[3], s.effects[4], s.effects[5]);

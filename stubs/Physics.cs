@@ -216,7 +216,7 @@ namespace UnityEngine
 				}
 			}
 			foreach (var (a, b) in touching)
-				if (!now.Contains ((a, b)) && (a.isTrigger || b.isTrigger) && !a.destroyed && !b.destroyed && !a.gameObject.destroyed && !b.gameObject.destroyed) {
+				if (!now.Contains ((a, b)) && (a.isTrigger || b.isTrigger) && a.Live && b.Live) {
 					Send (a, "OnTriggerExit", b);
 					Send (b, "OnTriggerExit", a);
 				}

@@ -126,6 +126,7 @@ public class SaveTests : SceneTest
 		Directory.CreateDirectory (Save ("A"));
 		Directory.CreateDirectory (Save ("B"));
 		Open (0);
+		menu.levels[2].isOn = true;
 		Assert.True (Directory.Exists (Save ("Options")));
 		menu.menu.loadGameButton ();
 		Assert.True (menu.loadPanel.activeSelf);
