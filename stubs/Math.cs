@@ -247,8 +247,9 @@ namespace UnityEngine
 		static System.Random rng = new System.Random (0);
 		public static void InitState (int seed) { rng = new System.Random (seed); }
 		public static int Range (int min, int max) => max <= min ? min : rng.Next (min, max);
-		public static float Range (float min, float max) => min + (float)rng.NextDouble () * (max - min);
-		public static float value => (float)rng.NextDouble ();
+		public static float Range (float min, float max) => min + value * (max - min);
+		// Both ends included, as in Unity.
+		public static float value => rng.Next (0, (1 << 24) + 1) / (float)(1 << 24);
 		public static Vector3 insideUnitSphere {
 			get {
 				Vector3 v;
