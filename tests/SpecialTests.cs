@@ -126,7 +126,8 @@ public class TowerSpecialTests : TowerSceneTest
 		Assert.Null (GameObject.Find ("marker(Clone)"));
 		Assert.Equal ((1f, basic), (sa.buttonRockets.fillAmount, sa.Colors[5].color));
 
-		foreach (int rockets in new[] { 4, 8, 16 }) {
+		for (int level = 1; level <= 9; level++) {
+			int rockets = level >= 7 ? 16 : level >= 4 ? 8 : 4;
 			sa.specialAttack1 ();
 			Aim (960);
 			GameObject marker = GameObject.Find ("marker(Clone)");
@@ -139,13 +140,13 @@ public class TowerSpecialTests : TowerSceneTest
 			Secs (3);
 			rocketDrive[] salvo = Object.FindObjectsOfType<rocketDrive> ();
 			Assert.Equal (rockets, salvo.Length);
-			Assert.All (salvo, r => Assert.Equal (rockets == 4 ? 100 : rockets == 8 ? 175 : 250, r.damage));
+			Assert.All (salvo, r => Assert.Equal (75 + 25 * level, r.damage));
 			Secs (37.5f);
 			Assert.Empty (Object.FindObjectsOfType<rocketDrive> ());
-			for (int i = 0; i < 3; i++) sa.BuyRockets ();
+			sa.BuyRockets ();
 		}
-		Assert.InRange (enemy.life, 1e6f - 28 * 300, 1e6f - 28 * 50);
-		Assert.Equal (28, Count ("boom(Clone)"));
+		Assert.InRange (enemy.life, 1e6f - 84 * 300, 1e6f - 84 * 50);
+		Assert.Equal (84, Count ("boom(Clone)"));
 		NoErrors ();
 	}
 
@@ -160,7 +161,11 @@ public class TowerSpecialTests : TowerSceneTest
 		health a = Enemy (new Vector3 (0, 0.5f, 0), 1000), b = Enemy (new Vector3 (-5, 0.5f, 0), 1000);
 		sa.specialAttack2 ();
 		Assert.Equal ((2, 0f, dark), (Count ("fireball(Clone)"), sa.buttonFireball.fillAmount, sa.Colors[4].color));
-		Secs (5);
+		Vector3 start = sa.fire34.transform.position + new Vector3 (30, 50, 40);
+		Secs (1);
+		Assert.All (Object.FindObjectsOfType<fireballDrive> (), f => Assert.InRange (Vector3.Distance (start, f.transform.position), 24.9f, 34.1f));
+		Assert.Equal (1000f, a.life);
+		Secs (4);
 		Assert.Equal ((850f, 850f, 0), (a.life, b.life, Count ("fireball(Clone)")));
 		NoErrors ();
 	}
@@ -198,9 +203,14 @@ public class TowerSpecialTests : TowerSceneTest
 		sa.specialAttack4 ();
 		Secs (45);
 		Assert.Equal ((36, dark), (Count ("bomber(Clone)"), sa.Colors[7].color));
+		health dead = Enemy (new Vector3 (30, 0.5f, 0), 0);
+		Secs (2);
+		Assert.Equal ((36, 0f), (Count ("bomber(Clone)"), dead.life));
 		health enemy = Enemy (new Vector3 (0, 0.5f, 0), 1e5f);
-		Secs (5);
-		Assert.Equal ((0, 1e5f - 36 * 500, basic), (Count ("bomber(Clone)"), enemy.life, sa.Colors[7].color));
+		Secs (1);
+		Assert.Equal ((36, 1e5f), (Count ("bomber(Clone)"), enemy.life));
+		Secs (4);
+		Assert.Equal ((0, 1e5f - 36 * 500, basic, 0f), (Count ("bomber(Clone)"), enemy.life, sa.Colors[7].color, dead.life));
 		NoErrors ();
 	}
 

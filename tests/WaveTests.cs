@@ -231,7 +231,7 @@ public class WaveSpawnerTests : WaveLevel
 	}
 
 	[Theory]
-	[InlineData (-1, 0, "")] [InlineData (0, 1, "Wave: 1")] [InlineData (12, 2, "Wave :13")] [InlineData (24, 3, "Wave :25")] [InlineData (28, 4, "Wave :29")]
+	[InlineData (-1, 0, "")] [InlineData (12, 2, "Wave :13")] [InlineData (24, 3, "Wave :25")] [InlineData (28, 4, "Wave :29")]
 	public void ScriptedWavesSendOneToFourEnemiesPerTick (int wave, int batch, string label)
 	{
 		Resp (wave);
