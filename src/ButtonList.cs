@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,14 +12,6 @@ public class ButtonList : MonoBehaviour {
 	/// </summary>
 	public static List<string> _texts = new List<string>();
 	public GameObject ButtonTemplate;
-	// Runs on the first activation, before the load panel's first Fill: the list starts from the
-	// save folders on disk, "Options" among them.
-	void Awake () {
-		SetTexts(new List<string>());
-		foreach (string folder in Directory.GetDirectories(Application.persistentDataPath)) {
-			AddText(Path.GetFileName(folder));
-		}
-	}
 	// Use this for initialization
 	void Start () {
 	

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -22,6 +24,12 @@ public class mainMenuScript : MonoBehaviour {
 		question.SetActive(false);
 		Cursor.visible = true;
 		source = GetComponent<AudioSource> ();
+		// On every run the save list starts from the save folders on disk, "Options" among them.
+		ButtonList saves = loadPanel.GetComponent<ButtonList> ();
+		saves.SetTexts(new List<string>());
+		foreach (string folder in Directory.GetDirectories(Application.persistentDataPath)) {
+			saves.AddText(Path.GetFileName(folder));
+		}
     }
 
     void Update()

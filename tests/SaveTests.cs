@@ -84,15 +84,18 @@ public class SaveTests : SceneTest
 	[Fact]
 	public void DoSaveRejectsABlankOrTakenNameAndSavesNothing ()
 	{
-		ButtonList._texts.Add ("Taken");
-		Open (1);
+		Directory.CreateDirectory (Save ("Taken"));
+		Open (0);
+		menu.menu.StartBtn (1);
+		EngineHost.Step (2);
 		map.input.text = "   ";
 		map.save.DoSave ();
 		Assert.Equal ("Enter a name for the save!", map.result.text);
 		map.input.text = " Taken ";
 		map.save.DoSave ();
 		Assert.Equal ("This name is already taken!", map.result.text);
-		Assert.Empty (Directory.GetFileSystemEntries (Dir));
+		Assert.Equal (new[] { Save ("Taken") }, Directory.GetFileSystemEntries (Dir));
+		Assert.Empty (Directory.GetFileSystemEntries (Save ("Taken")));
 		Assert.False (GameMenuExitScript.gameSaved);
 		Assert.Equal (new[] { "Taken" }, ButtonList._texts);
 		Assert.True (map.savePanel.activeSelf && map.input.interactable);
