@@ -31,6 +31,7 @@ public class EffectTests : SceneTest
 	[Fact]
 	public void MoversMoveAndRotatorsTurnAndScalersScale ()
 	{
+		Random.InitState (7);
 		FX_Mover mover = Add<FX_Mover> ("bolt");
 		mover.Speed = 6;
 		mover.GetComponent<Rigidbody> ().useGravity = false;
@@ -46,8 +47,7 @@ public class EffectTests : SceneTest
 		Near (new Vector3 (0, 0, 6), mover.transform.position, 0.2f);
 		Near (new Vector3 (0, 0, 5), drifter.transform.position, 0.2f);
 		Assert.Equal (100f, spinner.transform.eulerAngles.y, 1);
-		float y = tilted.transform.eulerAngles.y;
-		Assert.True (y <= 30.01f || y >= 329.99f);
+		Assert.InRange (Mathf.Abs ((tilted.transform.eulerAngles.y + 180) % 360 - 180), 0.5f, 30.01f);
 		Assert.InRange (scaled.transform.localScale.x, 2f, 3f);
 		NoErrors ();
 	}
@@ -131,7 +131,7 @@ public class EffectTests : SceneTest
 		Add<GameExample> ("game");
 		GameObject block = Obj ("block", "Untagged", null, typeof (BoxCollider), typeof (UnrulyBlock));
 		block.transform.position = new Vector3 (0, 0, 20);
-		GameObject other = Obj ("other", "Untagged", null, typeof (BoxCollider));
+		GameObject other = Obj ("other", "Untagged", null, typeof (BoxCollider), typeof (UnrulyBlock));
 		other.transform.position = new Vector3 (30, 0, 20);
 		EngineHost.MousePosition = new Vector3 (Screen.width / 2, Screen.height / 2, 0);
 		EngineHost.Step ();
@@ -156,7 +156,9 @@ public class EffectTests : SceneTest
 		Assert.True (spark != null);
 		EngineHost.Run (0.1f);
 		Assert.True (spark == null);
-		EngineHost.Run (0.5f);
+		EngineHost.Run (0.4f);
+		Assert.True (boom != null);
+		EngineHost.Run (0.1f);
 		Assert.True (boom == null);
 		Assert.True (frost != null);
 		EngineHost.Run (0.6f);

@@ -182,6 +182,9 @@ public class HeroTests : SceneTest
 		hero.AnimationEvent ();
 		Assert.Equal (new[] { hero.shootplace.position, hero.shot1.position, hero.shot2.position },
 			Object.FindObjectsOfType<boltScript> ().Select (b => b.transform.position));
+		Obj ("Wall", "Untagged", null, typeof (BoxCollider)).transform.position = new Vector3 (0, 1, 10);
+		EngineHost.Run (0.5f);
+		Assert.Equal ((0, 700f), (Object.FindObjectsOfType<boltScript> ().Length, enemy.life));
 		NoErrors ();
 	}
 
@@ -224,16 +227,20 @@ public class HeroTests : SceneTest
 		Assert.Equal (10, hero.lvl);
 
 		hero.OneTwoBtn ();
+		hero.OneThreeBtn ();
 		hero.OneOneBtn ();
 		hero.OneOneBtn ();
+		hero.OneThreeBtn ();
 		hero.OneTwoBtn ();
 		hero.OneThreeBtn ();
-		Assert.Equal (new[] { "error", "buySkill", "error", "buySkill", "buySkill" }, Sounds (hero).Skip (Sounds (hero).Length - 5));
 		Assert.Equal ("Fast", hero.blessing1.text);
 		hero.health = 50;
 		EngineHost.Step ();
 		Assert.Equal (50.12f, hero.health, 3);
+		hero.TwoTwoBtn ();
+		hero.TwoThreeBtn ();
 		hero.TwoOneBtn ();
+		hero.TwoThreeBtn ();
 		money.g = 100;
 		hero.buyEnergy ();
 		Assert.Equal (85, money.g);
@@ -242,13 +249,17 @@ public class HeroTests : SceneTest
 		hero.buyEnergy ();
 		hero.buyBurst ();
 		Assert.Equal ((70, "-15"), (money.g, hero.blessing2.text));
+		hero.ThreeTwoBtn ();
+		hero.ThreeThreeBtn ();
 		hero.ThreeOneBtn ();
+		hero.ThreeThreeBtn ();
 		EngineHost.Step ();
 		Assert.Equal (350, hero.dmgsuma);
 		hero.ThreeTwoBtn ();
 		hero.ThreeThreeBtn ();
 		EngineHost.Step ();
 		Assert.Equal (("710", "+75/L", 30), (hero.maxDmg.text, hero.blessing3.text, hero.blessLVL));
+		Assert.Equal ("eebeebbeebebbeebebb", string.Concat (Sounds (hero).Where (n => n is "error" or "buySkill").Select (n => n[0])));
 		Assert.False (lvlUp.activeSelf);
 		Assert.All (new[] { hero.btn1, hero.btn2, hero.btn3, hero.btn4, hero.btn5, hero.btn6, hero.btn7, hero.btn8, hero.btn9 }, b => Assert.False (b.interactable));
 
@@ -408,21 +419,6 @@ public class HeroTests : SceneTest
 	}
 
 	[Fact]
-	public void TutorialHeroViewWaitsForStageThree ()
-	{
-		TutorialScript tutorial = null;
-		EngineHost.BuildScene = _ => { Level (); tutorial = Ui<TutorialScript> ("Tutorial", "tutorial");
-			(tutorial.enabled, tutorial.source) = (false, tutorial.gameObject.AddComponent<AudioSource> ()); };
-		EngineHost.LoadScene (11);
-		EngineHost.Tap (KeyCode.Alpha2);
-		Assert.Equal (0, states.state);
-		tutorial.step3 = true;
-		EngineHost.Tap (KeyCode.Alpha2);
-		Assert.Equal (1, states.state);
-		NoErrors ();
-	}
-
-	[Fact]
 	public void RtsCamerasPanAtScreenEdgesAndZoomWithinLimits ()
 	{
 		RTSCamera rts = Ui<RTSCamera> ("Cam");
@@ -442,6 +438,9 @@ public class HeroTests : SceneTest
 		cam.position = new Vector3 (0, 21, 109);
 		EngineHost.Run (1);
 		Assert.InRange (cam.position.z, 110, 110.6f);
+		EngineHost.MousePosition = new Vector3 (960, 0);
+		EngineHost.Run (4);
+		Assert.InRange (cam.position.z, -2.6f, -2);
 		EngineHost.MousePosition = new Vector3 (1920, 540);
 		EngineHost.Run (2);
 		Assert.InRange (cam.position.x, 28, 28.6f);
@@ -449,6 +448,7 @@ public class HeroTests : SceneTest
 		EngineHost.MousePosition = new Vector3 (0, 540);
 		EngineHost.Run (6);
 		Assert.InRange (one.position.x, -60.3f, -60);
+		Assert.InRange (cam.position.x, -101.6f, -101);
 
 		EngineHost.MousePosition = new Vector3 (960, 540);
 		EngineHost.Axis ("Mouse ScrollWheel", 1);

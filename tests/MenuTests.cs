@@ -27,6 +27,9 @@ public class MenuTests : SceneTest
 
 	static void Load (int scene) { EngineHost.LoadScene (scene); EngineHost.Step (); }
 
+	static bool[] Flags () => new[] { GraphicsScript.bloomBool, GraphicsScript.antialiasingBool, GraphicsScript.vignetteBool,
+		GraphicsScript.edgeBool, GraphicsScript.depthBool, GraphicsScript.motionBool };
+
 	[Fact]
 	public void MenuEscapeExitNoOptionsAndQuit ()
 	{
@@ -41,11 +44,15 @@ public class MenuTests : SceneTest
 		EngineHost.Tap ("Cancel");
 		Assert.False (menu.optionsPanel.activeSelf || menu.loadPanel.activeSelf || menu.question.activeSelf);
 
+		menu.loadPanel.SetActive (true);
+		menu.question.SetActive (true);
 		s.optionsButton ();
 		Assert.True (menu.optionsPanel.activeSelf);
+		Assert.False (menu.loadPanel.activeSelf || menu.question.activeSelf);
+		menu.loadPanel.SetActive (true);
 		s.exit ();
 		Assert.True (menu.question.activeSelf);
-		Assert.False (menu.optionsPanel.activeSelf);
+		Assert.False (menu.optionsPanel.activeSelf || menu.loadPanel.activeSelf);
 		s.exit ();
 		Assert.False (menu.question.activeSelf);
 		s.exit ();
@@ -80,10 +87,11 @@ public class MenuTests : SceneTest
 		Assert.True (menu.levels[4].isOn);
 		Assert.Equal (5, GraphicsScript.graph);
 
-		menu.effects[0].isOn = true;
-		menu.effects[5].isOn = false;
-		Assert.True (GraphicsScript.bloomBool);
-		Assert.False (GraphicsScript.motionBool);
+		foreach (Toggle t in menu.effects)
+			foreach (bool on in new[] { true, false, true }) {
+				t.isOn = on;
+				Assert.Equal (menu.effects.Select (e => e.isOn), Flags ());
+			}
 		GraphicsScript.showLanguagePanel = true;
 		EngineHost.Step ();
 		Assert.True (menu.languagePanel.activeSelf);
@@ -93,29 +101,27 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void MenuCameraEffectsFollowFlagsAtStartOrEveryFrame ()
 	{
-		GameObject Cam (bool start)
+		System.Type[] fx = { typeof (BloomOptimized), typeof (Antialiasing), typeof (VignetteAndChromaticAberration), typeof (EdgeDetection), typeof (DepthOfField), typeof (CameraMotionBlur) };
+		Behaviour[] Fx (GameObject go) => fx.Select (t => (Behaviour)go.GetComponent (t)).Where (e => e != null).ToArray ();
+		GameObject Cam (bool start, int count)
 		{
-			GameObject go = Obj (start ? "StartCam" : "UpdateCam", "Untagged", null, typeof (Camera), typeof (BloomOptimized), typeof (Antialiasing),
-				typeof (VignetteAndChromaticAberration), typeof (EdgeDetection), typeof (DepthOfField));
+			GameObject go = Obj (start ? "StartCam" : "UpdateCam", "Untagged", null, fx.Take (count).Prepend (typeof (Camera)).ToArray ());
 			var o = go.AddComponent<CameraOptionsMainMenu> ();
 			(o.startBool, o.updateBool) = (start, !start);
 			return go;
 		}
-		GameObject a = Cam (true), b = Cam (false);
-		GraphicsScript.bloomBool = GraphicsScript.vignetteBool = false;
-		EngineHost.Step ();
-		foreach (GameObject go in new[] { a, b }) {
-			Assert.False (go.GetComponent<BloomOptimized> ().enabled);
-			Assert.False (go.GetComponent<VignetteAndChromaticAberration> ().enabled);
-			Assert.True (go.GetComponent<Antialiasing> ().enabled && go.GetComponent<EdgeDetection> ().enabled && go.GetComponent<DepthOfField> ().enabled);
+		GameObject b = Cam (false, 5), old = null;
+		foreach (bool[] f in new[] { new[] { false, true, false, true, false, true }, new[] { true, false, true, false, true, false } }) {
+			(GraphicsScript.bloomBool, GraphicsScript.antialiasingBool, GraphicsScript.vignetteBool, GraphicsScript.edgeBool, GraphicsScript.depthBool, GraphicsScript.motionBool) = (f[0], f[1], f[2], f[3], f[4], f[5]);
+			GameObject a = Cam (true, 6);
+			foreach (GameObject go in new[] { a, b })
+				foreach (var (e, on) in Fx (go).Zip (f)) e.enabled = !on;
+			EngineHost.Step ();
+			Assert.Equal (f, Fx (a).Select (e => e.enabled));
+			Assert.Equal (f.Take (5), Fx (b).Select (e => e.enabled));
+			if (old != null) Assert.Equal (f.Select (on => !on), Fx (old).Select (e => e.enabled));
+			old = a;
 		}
-		GraphicsScript.bloomBool = true;
-		GraphicsScript.depthBool = false;
-		EngineHost.Step ();
-		Assert.False (a.GetComponent<BloomOptimized> ().enabled);
-		Assert.True (a.GetComponent<DepthOfField> ().enabled);
-		Assert.True (b.GetComponent<BloomOptimized> ().enabled);
-		Assert.False (b.GetComponent<DepthOfField> ().enabled);
 		NoErrors ();
 	}
 

@@ -199,9 +199,16 @@ public class SaveTests : SceneTest
 		menu.language.value = 3;
 		menu.texts.Russian ();
 		EngineHost.Step ();
-		menu.levels[1].isOn = true;
-		menu.effects[0].isOn = false;
-		menu.effects[5].isOn = false;
+		string Saved () => File.ReadAllText (Path.Combine (Save ("Options"), "save.xml"));
+		foreach (int i in new[] { 0, 2, 3, 4, 5, 1 }) {
+			menu.levels[i].isOn = true;
+			Assert.Contains ($"name=\"graph\" value=\"{i + 1}\"", Saved ());
+		}
+		string[] keys = { "bloom", "antialiasing", "vignette", "edge", "depth", "motion" };
+		foreach (int i in new[] { 0, 1, 2, 3, 4, 5, 1, 2, 3, 4 }) {
+			menu.effects[i].isOn ^= true;
+			Assert.Contains ($"name=\"{keys[i]}Bool\" value=\"{menu.effects[i].isOn}\"", Saved ());
+		}
 
 		NewRun ();
 		Open (0);

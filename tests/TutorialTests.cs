@@ -271,6 +271,7 @@ public class TutorialTests : SceneTest
 		Shown (8);
 
 		// 8: the hero at the tower starts the attack, then goes in.
+		Assert.Equal ((1, false), (bas.health, spawn2.isSpawning));
 		MoveHero (towerTrigger);
 		Assert.Equal (15, bas.health);
 		Assert.True (spawn2.isSpawning);
