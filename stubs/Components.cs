@@ -9,7 +9,6 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public bool loop, playOnAwake = true;
 		[NonSerialized] internal List<AudioClip> oneShots = new List<AudioClip> ();
 		public bool isPlaying { get; private set; }
 		public void Play () { isPlaying = true; }
@@ -42,7 +41,6 @@ namespace UnityEngine
 		public void SetInteger (string n, int v) { values[n] = v; }
 		public int GetInteger (string n) => values.TryGetValue (n, out object v) ? (int)v : 0;
 		public void SetTrigger (string n) { values[n] = true; }
-		public void ResetTrigger (string n) { values.Remove (n); }
 		public void Play (string s) { state = s; }
 		public void Play (string s, int layer) { state = s; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo (int layer) => new AnimatorStateInfo { state = state };
@@ -51,19 +49,14 @@ namespace UnityEngine
 	/// <summary>Moves straight toward its destination at speed, facing its way: no mesh, no obstacles.</summary>
 	public class NavMeshAgent : Behaviour
 	{
-		public float speed = 3.5f, angularSpeed = 120, stoppingDistance, acceleration = 8, baseOffset;
-		public bool isStopped, updateRotation = true;
+		public float speed = 3.5f, angularSpeed = 120, stoppingDistance;
+		public bool isStopped;
 		[NonSerialized] bool hasPath;
 		[NonSerialized] Vector3 dest;
 		public Vector3 velocity { get; set; }
 		public Vector3 destination { get => dest; set => SetDestination (value); }
-		public bool hasDestination => hasPath;
 		public float remainingDistance => hasPath ? Vector3.Distance (transform.position, dest) : 0;
 		public bool SetDestination (Vector3 target) { dest = target; hasPath = true; return true; }
-		public void ResetPath () { hasPath = false; velocity = Vector3.zero; }
-		public bool Warp (Vector3 p) { transform.position = p; return true; }
-		public void Stop () { isStopped = true; }
-		public void Resume () { isStopped = false; }
 
 		internal void Move (float dt)
 		{
@@ -77,25 +70,22 @@ namespace UnityEngine
 			transform.position += dir * step;
 			velocity = dir * (step / dt);
 			Vector3 flat = new Vector3 (dir.x, 0, dir.z);
-			if (updateRotation && flat.sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation (flat);
+			if (flat.sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation (flat);
 		}
 	}
 
 	public class ParticleSystem : Component
 	{
 		public float startLifetime = 5, startSpeed = 5, gravityModifier, emissionRate = 10;
-		public bool playOnAwake = true;
 		public bool isPlaying { get; private set; }
 		public void Play () { isPlaying = true; }
 		public void Stop () { isPlaying = false; }
 		public void Pause () { isPlaying = false; }
 	}
 
-	public enum LightType { Spot, Directional, Point }
 	public class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1, range = 10;
 	}
 
 	public class Renderer : Component
@@ -104,11 +94,9 @@ namespace UnityEngine
 		public bool enabled { get => enabledFlag; set => enabledFlag = value; }
 		public Material material = new Material ();
 		public Material[] materials = { new Material () };
-		public Material sharedMaterial { get => material; set => material = value; }
 	}
 	public class MeshRenderer : Renderer { }
 	public class SkinnedMeshRenderer : Renderer { }
-	public class LineRenderer : Renderer { }
 
 	public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 	public class Canvas : Behaviour
@@ -119,7 +107,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000, depth;
+		public float fieldOfView = 60;
 		public static Camera main {
 			get {
 				foreach (GameObject g in UnityStandIn.Engine.SceneObjects ())

@@ -53,9 +53,6 @@ namespace UnityEngine
 		}
 	}
 
-	public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component> ();
@@ -135,6 +132,11 @@ namespace UnityEngine
 			list.AddRange (go.GetComponents<T> ());
 			foreach (Transform child in go.transform.children.ToArray ()) Collect (child.gameObject, list, inactive);
 		}
+		/// <summary>Calls the method on every script of this object (the host sends OnParticleCollision this way).</summary>
+		public void SendMessage (string method, object value)
+		{
+			foreach (MonoBehaviour mb in GetComponents<MonoBehaviour> ()) Engine.Call (mb, method, value);
+		}
 		public T GetComponentInParent<T> ()
 		{
 			for (Transform t = tr; t != null; t = t.parent) {
@@ -144,12 +146,6 @@ namespace UnityEngine
 			return default;
 		}
 
-		public void SendMessage (string method) { SendMessage (method, null); }
-		public void SendMessage (string method, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (MonoBehaviour mb in GetComponents<MonoBehaviour> ()) Engine.Call (mb, method, value);
-		}
-		public void BroadcastMessage (string method) { foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour> ()) Engine.Call (mb, method, null); }
 
 		public static GameObject Find (string name)
 		{
@@ -167,13 +163,6 @@ namespace UnityEngine
 		public static GameObject FindWithTag (string tag) => FindGameObjectsWithTag (tag).FirstOrDefault ();
 		public static GameObject FindGameObjectWithTag (string tag) => FindWithTag (tag);
 		public static GameObject[] FindGameObjectsWithTag (string tag) => Engine.SceneObjects ().Where (g => g.tag == tag && g.activeInHierarchy).ToArray ();
-		public static GameObject CreatePrimitive (PrimitiveType type)
-		{
-			var go = new GameObject (type.ToString ());
-			if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider> (); else go.AddComponent<BoxCollider> ();
-			go.AddComponent<MeshRenderer> ();
-			return go;
-		}
 	}
 
 	public class Component : Object
@@ -193,7 +182,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T> () => go.GetComponentsInChildren<T> ();
 		public T[] GetComponentsInChildren<T> (bool includeInactive) => go.GetComponentsInChildren<T> (includeInactive);
 		public T GetComponentInParent<T> () => go.GetComponentInParent<T> ();
-		public void SendMessage (string method) { go.SendMessage (method); }
 		public void SendMessage (string method, object value) { go.SendMessage (method, value); }
 	}
 
@@ -208,7 +196,6 @@ namespace UnityEngine
 				if (this is MonoBehaviour mb && go != null && go.activeInHierarchy && awoken) Engine.Call (mb, value ? "OnEnable" : "OnDisable", null);
 			}
 		}
-		public bool isActiveAndEnabled => enabledFlag && go.activeInHierarchy;
 	}
 
 	public class Coroutine : YieldInstruction
@@ -222,22 +209,10 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout = true;
-		public static void print (object message) { Debug.Log (message); }
-
 		public void Invoke (string method, float time) { Engine.invokes.Add (new Engine.Invocation { owner = this, method = method, at = Time.time + time, rate = -1 }); }
-		public void InvokeRepeating (string method, float time, float repeatRate) { Engine.invokes.Add (new Engine.Invocation { owner = this, method = method, at = Time.time + time, rate = repeatRate }); }
-		public void CancelInvoke () { Engine.invokes.RemoveAll (i => i.owner == (object)this); }
-		public void CancelInvoke (string method) { Engine.invokes.RemoveAll (i => i.owner == (object)this && i.method == method); }
-		public bool IsInvoking (string method) => Engine.invokes.Any (i => i.owner == (object)this && i.method == method);
 
 		public Coroutine StartCoroutine (IEnumerator routine) => Engine.StartCoroutine (this, routine);
-		public Coroutine StartCoroutine (string method) => StartCoroutine (method, null);
-		public Coroutine StartCoroutine (string method, object value) => Engine.StartCoroutine (this, (IEnumerator)Engine.Call (this, method, value));
-		public void StopCoroutine (string method) { }
-		public void StopCoroutine (Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopCoroutine (IEnumerator routine) { foreach (Coroutine c in Engine.coroutines) if (c.stack.Contains (routine)) c.done = true; }
-		public void StopAllCoroutines () { foreach (Coroutine c in Engine.coroutines) if (c.owner == (object)this) c.done = true; }
+		public Coroutine StartCoroutine (string method) => Engine.StartCoroutine (this, (IEnumerator)Engine.Call (this, method, null));
 	}
 
 	public enum Space { World, Self }
@@ -282,7 +257,6 @@ namespace UnityEngine
 			else if (was && !go.activeInHierarchy) Engine.Deactivated (go);
 		}
 		static float Div (float a, float b) => Mathf.Abs (b) < 1e-9f ? a : a / b;
-		public void DetachChildren () { foreach (Transform c in children.ToArray ()) c.SetParent (null); }
 		public Transform Find (string n)
 		{
 			Transform t = this;
@@ -293,7 +267,6 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild (string n) => Find (n);
-		public bool IsChildOf (Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
 		public Vector3 position {
 			get => parentT == null ? localPosition : parentT.TransformPoint (localPosition);
@@ -321,8 +294,6 @@ namespace UnityEngine
 			v = Quaternion.Inverse (localRotation) * (v - localPosition);
 			return new Vector3 (Div (v.x, localScale.x), Div (v.y, localScale.y), Div (v.z, localScale.z));
 		}
-		public Vector3 TransformDirection (Vector3 d) => rotation * d;
-		public Vector3 InverseTransformDirection (Vector3 d) => Quaternion.Inverse (rotation) * d;
 
 		public void Translate (Vector3 t) { Translate (t, Space.Self); }
 		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }
@@ -342,12 +313,6 @@ namespace UnityEngine
 		{
 			if (space == Space.Self) localRotation = localRotation * Quaternion.AngleAxis (angle, axis);
 			else rotation = Quaternion.AngleAxis (angle, axis) * rotation;
-		}
-		public void RotateAround (Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
 		}
 		public void LookAt (Transform target) { LookAt (target.position); }
 		public void LookAt (Vector3 target) { LookAt (target, Vector3.up); }

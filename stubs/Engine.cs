@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using Object = UnityEngine.Object;
 
@@ -369,7 +368,6 @@ namespace UnityStandIn
 		public static void Tap (string button) { Button (button, true); Step (); Button (button, false); Step (); }
 
 		public static IReadOnlyList<AudioClip> OneShots (AudioSource source) => source.oneShots;
-		public static void Trigger (UnityEvent e) { e.Invoke (); }
 		public static bool Updated (MonoBehaviour mb) => mb.started;
 		public static int SceneIndex => Engine.sceneIndex;
 	}

@@ -36,7 +36,6 @@ namespace UnityEngine
 		public float magnitude => MathF.Sqrt (x * x + y * y + z * z);
 		public float sqrMagnitude => x * x + y * y + z * z;
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-		public void Normalize () { this = normalized; }
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator - (Vector3 a) => new Vector3 (-a.x, -a.y, -a.z);
@@ -170,12 +169,6 @@ namespace UnityEngine
 			return new Quaternion (a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t).Normalized ();
 		}
 
-		public static Quaternion RotateTowards (Quaternion from, Quaternion to, float maxDegrees)
-		{
-			float angle = Angle (from, to);
-			return angle < 1e-4f ? to : Slerp (from, to, MathF.Min (1, maxDegrees / angle));
-		}
-
 		public override string ToString () => eulerAngles.ToString ();
 	}
 
@@ -184,29 +177,18 @@ namespace UnityEngine
 		public const float PI = MathF.PI;
 		public const float Deg2Rad = MathF.PI / 180f;
 		public const float Rad2Deg = 180f / MathF.PI;
-		public const float Infinity = float.PositiveInfinity;
-		public static float Sin (float f) => MathF.Sin (f);
 		public static float Cos (float f) => MathF.Cos (f);
 		public static float Asin (float f) => MathF.Asin (f);
-		public static float Atan2 (float y, float x) => MathF.Atan2 (y, x);
-		public static float Sqrt (float f) => MathF.Sqrt (f);
 		public static float Abs (float f) => MathF.Abs (f);
 		public static int Abs (int i) => Math.Abs (i);
 		public static float Min (float a, float b) => MathF.Min (a, b);
 		public static float Max (float a, float b) => MathF.Max (a, b);
 		public static int Min (int a, int b) => Math.Min (a, b);
 		public static int Max (int a, int b) => Math.Max (a, b);
-		public static float Round (float f) => MathF.Round (f);
-		public static int RoundToInt (float f) => (int)MathF.Round (f);
-		public static int FloorToInt (float f) => (int)MathF.Floor (f);
-		public static int CeilToInt (float f) => (int)MathF.Ceiling (f);
 		public static float Clamp (float v, float min, float max) => v < min ? min : v > max ? max : v;
 		public static int Clamp (int v, int min, int max) => v < min ? min : v > max ? max : v;
 		public static float Clamp01 (float v) => Clamp (v, 0, 1);
-		public static float Lerp (float a, float b, float t) => a + (b - a) * Clamp01 (t);
 		public static float Repeat (float t, float length) => Clamp (t - MathF.Floor (t / length) * length, 0, length);
-		public static float PingPong (float t, float length) { t = Repeat (t, length * 2); return length - MathF.Abs (t - length); }
-		public static float MoveTowards (float c, float t, float d) => MathF.Abs (t - c) <= d ? t : c + MathF.Sign (t - c) * d;
 	}
 
 	public struct Color
@@ -219,7 +201,6 @@ namespace UnityEngine
 		public static Color blue => new Color (0, 0, 1);
 		public static Color white => new Color (1, 1, 1);
 		public static Color black => new Color (0, 0, 0);
-		public static Color clear => new Color (0, 0, 0, 0);
 		public static bool operator == (Color x, Color y) => x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
 		public static bool operator != (Color x, Color y) => !(x == y);
 		public override bool Equals (object o) => o is Color c && this == c;

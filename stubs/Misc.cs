@@ -15,7 +15,6 @@ namespace UnityEngine
 		public static float unscaledDeltaTime { get; internal set; }
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
-		public static int frameCount => Engine.frameCount;
 		internal static void Reset () { time = 0; frameDelta = 0; fixedTimeLeft = 0; fixedDeltaTime = 0.02f; timeScale = 1; inFixed = false; }
 	}
 
@@ -46,7 +45,6 @@ namespace UnityEngine
 
 		public static bool GetKey (KeyCode k) => keys.Contains (k);
 		public static bool GetKeyDown (KeyCode k) => keys.Contains (k) && !lastKeys.Contains (k);
-		public static bool GetKeyUp (KeyCode k) => !keys.Contains (k) && lastKeys.Contains (k);
 		public static bool GetButton (string b) => buttons.Contains (b);
 		public static bool GetButtonDown (string b) => buttons.Contains (b) && !lastButtons.Contains (b);
 		public static bool GetButtonUp (string b) => !buttons.Contains (b) && lastButtons.Contains (b);
@@ -68,7 +66,7 @@ namespace UnityEngine
 
 	public struct Resolution
 	{
-		public int width, height, refreshRate;
+		public int width, height;
 		public override string ToString () => $"{width} x {height}";
 	}
 
@@ -98,7 +96,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log (object message) { Console.WriteLine (message); }
-		public static void DrawRay (Vector3 start, Vector3 dir) { }
 		public static void DrawRay (Vector3 start, Vector3 dir, Color color) { }
 	}
 
@@ -108,25 +105,19 @@ namespace UnityEngine
 		internal float seconds, until;
 		public WaitForSeconds (float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForEndOfFrame : YieldInstruction { }
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
 		public float progress { get; internal set; }
-		public bool allowSceneActivation = true;
 	}
 
-	public class Texture { }
-	public class Texture2D : Texture { public int width = 32, height = 32; }
-	public class Sprite : Object { }
+	public class Texture2D { public int width = 32, height = 32; }
 	public class Material : Object { public Color color = Color.white; }
 	public class AudioClip : Object { }
 
 	[AttributeUsage (AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute (string header) { } }
 	[AttributeUsage (AttributeTargets.Field)] public class HideInInspector : Attribute { }
 	[AttributeUsage (AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage (AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute (string t) { } }
-	[AttributeUsage (AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute (float min, float max) { } }
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{

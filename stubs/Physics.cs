@@ -11,8 +11,8 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1, drag, angularDrag = 0.05f;
-		public bool useGravity = true, isKinematic, detectCollisions = true;
+		public float mass = 1;
+		public bool useGravity = true, isKinematic;
 
 		public void AddForce (Vector3 force) { AddForce (force, ForceMode.Force); }
 		public void AddForce (Vector3 force, ForceMode mode)
@@ -25,7 +25,6 @@ namespace UnityEngine
 				_ => force,
 			};
 		}
-		public void AddTorque (Vector3 torque) { if (!isKinematic) angularVelocity += torque / mass * Time.fixedDeltaTime; }
 		public void AddExplosionForce (float force, Vector3 position, float radius) { AddExplosionForce (force, position, radius, 0); }
 		public void AddExplosionForce (float force, Vector3 position, float radius, float upwards)
 		{
@@ -41,7 +40,6 @@ namespace UnityEngine
 		{
 			if (isKinematic) return;
 			if (useGravity) velocity += Physics.gravity * dt;
-			if (drag > 0) velocity *= MathF.Max (0, 1 - drag * dt);
 			transform.position += velocity * dt;
 			if (angularVelocity != Vector3.zero) transform.Rotate (angularVelocity * dt * Mathf.Rad2Deg, Space.World);
 		}
@@ -118,7 +116,6 @@ namespace UnityEngine
 		public float distance;
 		public Collider collider { get; internal set; }
 		public Transform transform => collider?.transform;
-		public Rigidbody rigidbody => collider?.attachedRigidbody;
 	}
 
 	public struct ContactPoint
@@ -131,7 +128,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Collider collider { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public Vector3 relativeVelocity { get; internal set; }
 		public ContactPoint[] contacts { get; internal set; }
 	}
 
@@ -151,12 +147,9 @@ namespace UnityEngine
 
 		static List<Collider> Colliders () => Engine.SceneObjects ().SelectMany (g => g.components.OfType<Collider> ()).Where (c => c.Live).ToList ();
 
-		public static bool Raycast (Ray ray, out RaycastHit hit) => Raycast (ray.origin, ray.direction, out hit, float.PositiveInfinity, DefaultRaycastLayers);
 		public static bool Raycast (Ray ray, out RaycastHit hit, float maxDistance) => Raycast (ray.origin, ray.direction, out hit, maxDistance, DefaultRaycastLayers);
 		public static bool Raycast (Ray ray, out RaycastHit hit, float maxDistance, int layerMask) => Raycast (ray.origin, ray.direction, out hit, maxDistance, layerMask);
 		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hit) => Raycast (origin, direction, out hit, float.PositiveInfinity, DefaultRaycastLayers);
-		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) => Raycast (origin, direction, out hit, maxDistance, DefaultRaycastLayers);
-		public static bool Raycast (Vector3 origin, Vector3 direction, float maxDistance) => Raycast (origin, direction, out _, maxDistance, DefaultRaycastLayers);
 		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask)
 		{
 			hit = default;
@@ -172,9 +165,8 @@ namespace UnityEngine
 			return found;
 		}
 
-		public static Collider[] OverlapSphere (Vector3 position, float radius) => OverlapSphere (position, radius, ~0);
-		public static Collider[] OverlapSphere (Vector3 position, float radius, int layerMask) =>
-			Colliders ().Where (c => (layerMask & (1 << c.gameObject.layer)) != 0 && (c.ClosestPoint (position) - position).magnitude <= radius).ToArray ();
+		public static Collider[] OverlapSphere (Vector3 position, float radius) =>
+			Colliders ().Where (c => (c.ClosestPoint (position) - position).magnitude <= radius).ToArray ();
 
 		static bool Overlap (Collider a, Collider b)
 		{
@@ -227,7 +219,6 @@ namespace UnityEngine
 
 		static Collision Hit (Collider other, Vector3 p, Collider self) => new Collision {
 			gameObject = other.gameObject, collider = other,
-			relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector3.zero) - (self.attachedRigidbody?.velocity ?? Vector3.zero),
 			contacts = new[] { new ContactPoint { point = p, normal = (self.Centre - p).normalized } },
 		};
 	}

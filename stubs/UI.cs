@@ -10,8 +10,6 @@ namespace UnityEngine.Events
 	{
 		[SerializeField] List<Action> listeners = new List<Action> ();
 		public void AddListener (Action a) { listeners.Add (a); }
-		public void RemoveListener (Action a) { listeners.Remove (a); }
-		public void RemoveAllListeners () { listeners.Clear (); }
 		public void Invoke () { foreach (Action a in listeners.ToArray ()) a (); }
 	}
 
@@ -20,8 +18,6 @@ namespace UnityEngine.Events
 	{
 		[SerializeField] List<Action<T>> listeners = new List<Action<T>> ();
 		public void AddListener (Action<T> a) { listeners.Add (a); }
-		public void RemoveListener (Action<T> a) { listeners.Remove (a); }
-		public void RemoveAllListeners () { listeners.Clear (); }
 		public void Invoke (T value) { foreach (Action<T> a in listeners.ToArray ()) a (value); }
 	}
 }
@@ -43,19 +39,16 @@ namespace UnityEngine.UI
 	public class Graphic : Behaviour
 	{
 		public Color color = Color.white;
-		public RectTransform rectTransform => transform as RectTransform;
 	}
 
 	public class Text : Graphic
 	{
 		public string text = "";
-		public int fontSize = 14;
 		public HorizontalWrapMode horizontalOverflow;
 	}
 
 	public class Image : Graphic
 	{
-		public Sprite sprite;
 		[SerializeField] float fill = 1;
 		public float fillAmount { get => fill; set => fill = Mathf.Clamp01 (value); }
 	}
@@ -119,8 +112,6 @@ namespace UnityEngine.UI
 			}
 		}
 		public void AddOptions (List<string> texts) { foreach (string t in texts) options.Add (new OptionData (t)); }
-		public void AddOptions (List<OptionData> list) { options.AddRange (list); }
-		public void ClearOptions () { options.Clear (); val = 0; }
 		public void RefreshShownValue () { if (captionText != null && val < options.Count) captionText.text = options[val].text; }
 		public void Hide () { }
 	}
