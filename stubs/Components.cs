@@ -76,7 +76,7 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public float startLifetime = 5, startSpeed = 5, gravityModifier, emissionRate = 10;
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public float startLifetime = 5, startSpeed = 5, gravityModifier, emissionRate = 10;
 		public bool isPlaying { get; private set; }
 		public void Play () { isPlaying = true; }
 		public void Stop () { isPlaying = false; }

@@ -77,7 +77,7 @@ namespace UnityEngine
 		public GameObject gameObject => this;
 		public bool activeSelf => activeSelfFlag;
 		public bool activeInHierarchy => activeSelfFlag && !destroyed && (tr.parent == null || tr.parent.gameObject.activeInHierarchy);
-		public bool active { get => activeInHierarchy; set => SetActive (value); }
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public bool active { get => activeInHierarchy; set => SetActive (value); }
 		internal bool IsAsset => tr.root.gameObject.asset;
 		public bool CompareTag (string t) => tag == t;
 
@@ -266,7 +266,7 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild (string n) => Find (n);
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public Transform FindChild (string n) => Find (n);
 
 		public Vector3 position {
 			get => parentT == null ? localPosition : parentT.TransformPoint (localPosition);

@@ -59,8 +59,8 @@ namespace UnityEngine
 	{
 		internal static string dataPath = System.IO.Path.Combine (System.IO.Path.GetTempPath (), "standin-data");
 		public static string persistentDataPath => dataPath;
-		public static int loadedLevel => Engine.sceneIndex;
-		public static void LoadLevel (int index) { Engine.RequestLoad (index, null); }
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public static int loadedLevel => Engine.sceneIndex;
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public static void LoadLevel (int index) { Engine.RequestLoad (index, null); }
 		public static void Quit () { EngineHost.QuitCalled = true; }
 	}
 
@@ -90,7 +90,7 @@ namespace UnityEngine
 	public enum QualityLevel { Fastest, Fast, Simple, Good, Beautiful, Fantastic }
 	public static class QualitySettings
 	{
-		public static QualityLevel currentLevel = QualityLevel.Fantastic;
+		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public static QualityLevel currentLevel = QualityLevel.Fantastic;
 	}
 
 	public static class Debug
