@@ -50,8 +50,6 @@ namespace UnityStandIn
 			return methods[(type, name)] = m;
 		}
 
-		internal static bool Has (MonoBehaviour mb, string name) => Find (mb.GetType (), name) != null;
-
 		internal static object Call (MonoBehaviour mb, string name, object arg)
 		{
 			MethodInfo m = Find (mb.GetType (), name);
@@ -177,7 +175,6 @@ namespace UnityStandIn
 
 			Time.time += scaled;
 			Time.frameDelta = scaled;
-			Time.unscaledDeltaTime = dt;
 			foreach (MonoBehaviour mb in Behaviours ()) if (Runs (mb) && mb.started) Call (mb, "Update", null);
 			foreach (NavMeshAgent agent in SceneObjects ().SelectMany (g => g.components.OfType<NavMeshAgent> ()).ToList ())
 				if (!agent.destroyed && agent.enabled && agent.gameObject.activeInHierarchy) agent.Move (scaled);

@@ -12,7 +12,6 @@ namespace UnityEngine
 		internal static bool inFixed;
 		public static float time { get; internal set; }
 		public static float deltaTime => inFixed ? fixedDeltaTime : frameDelta;
-		public static float unscaledDeltaTime { get; internal set; }
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
 		internal static void Reset () { time = 0; frameDelta = 0; fixedTimeLeft = 0; fixedDeltaTime = 0.02f; timeScale = 1; inFixed = false; }
