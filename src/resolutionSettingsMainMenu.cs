@@ -28,7 +28,7 @@ public class resolutionSettingsMainMenu : MonoBehaviour
         string trennerString = trenner.ToString();
         path = Application.persistentDataPath + trennerString + "Options";
         // Without an "Options" folder the last entry of Screen.resolutions is picked; otherwise
-        // the static value from this session is used, which is 0 after a restart.
+        // the static value is used, which GraphicsScript.Awake loads from the saved options.
         if (Directory.Exists(path))
         {
             drop.value = dropValue;

@@ -17,8 +17,8 @@ void OnTriggerStay(Collider enemy) {
 	if(enemy.tag == "enemy") {
 		agent script = (agent) enemy.gameObject.GetComponent(typeof(agent));
 		script.defSpeed = slowDown;
-		// OnTriggerStay runs every physics step, so the same enemy is added again and again; the
-		// list is only used to reapply slowDown.
+		// OnTriggerStay runs every physics step, so the same enemy is added again and again until
+		// it leaves; the list is only used to reapply slowDown.
 		enemies.Add(enemy.gameObject);
 	}
 }
@@ -27,6 +27,7 @@ void OnTriggerExit(Collider enemy) {
 	if(enemy.tag == "enemy") {
 		agent script = (agent) enemy.gameObject.GetComponent(typeof(agent));
 		script.defSpeed = script.keepSpeed;
+		enemies.RemoveAll(e => e == enemy.gameObject);
 	}
 }
 

@@ -90,7 +90,7 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		[NonSerialized] internal bool enabledFlag = true;
+		internal bool enabledFlag = true;
 		public bool enabled { get => enabledFlag; set => enabledFlag = value; }
 		public Material material = new Material ();
 		public Material[] materials = { new Material () };

@@ -47,7 +47,7 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
-		[NonSerialized] internal bool enabledFlag = true;
+		internal bool enabledFlag = true;
 		public bool enabled { get => enabledFlag; set => enabledFlag = value; }
 		public bool isTrigger;
 		public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody> ();

@@ -148,21 +148,21 @@ public class SaveTests : SceneTest
 		map.red.value = 0.25f;
 		map.blue.value = 0.5f;
 		EngineHost.Step ();
-		map.input.text = "Run";
+		map.input.text = "R&D";
 		map.saveButton.onClick.Invoke ();
 		map.exit.mainMenu (0);
 		EngineHost.Step (2);
 		menu.menu.loadGameButton ();
 		Assert.Equal (0, DodsColorsScript.level1);
-		Assert.Equal (new[] { "Run" }, Names ());
-		menu.scrollPanel.transform.Find ("Run").GetComponent<Button> ().onClick.Invoke ();
+		Assert.Equal (new[] { "R&D" }, Names ());
+		menu.scrollPanel.transform.Find ("R&D").GetComponent<Button> ().onClick.Invoke ();
 		EngineHost.Step (2);
 		Assert.Equal (1, EngineHost.SceneIndex);
 		Assert.True (map.levels[2].interactable);
 		Assert.False (map.levels[3].interactable);
 		Assert.Equal (new[] { 0.25f, 1, 0.5f }, new[] { map.red.value, map.green.value, map.blue.value });
 		Assert.True (GameMenuExitScript.gameSaved);
-		Assert.Equal ("Run", GameMenuExitScript.saveName);
+		Assert.Equal ("R&D", GameMenuExitScript.saveName);
 		Assert.False (map.savePanel.activeSelf);
 		NoErrors ();
 	}
@@ -232,11 +232,11 @@ public class SaveTests : SceneTest
 			c.AddInt16 ("s", -7);
 			c.AddInt32 ("i", 123456);
 			c.AddFloat ("f", -1.5f);
-			c.AddString ("t", "two words");
+			c.AddString ("t", "<two & \"words\">");
 			c.AddVector2 ("v2", new Vector2 (1.5f, -2));
 			c.AddVector3 ("v3", new Vector3 (1, 2.25f, -3));
 			c.AddQuaternion ("q", new Quaternion (0.1f, 0.2f, 0.3f, 0.9f));
-			c.AddStringList ("l", new List<string> { "x", "y z" });
+			c.AddStringList ("l", new List<string> { "x", "y & <z>" });
 		}
 		public void ReadFromStorage (StorageContainer c) { read = c; }
 	}
@@ -253,11 +253,11 @@ public class SaveTests : SceneTest
 		Assert.Equal (-7, c.GetInt16 ("s"));
 		Assert.Equal (123456, c.GetInt32 ("i"));
 		Assert.Equal (-1.5f, c.GetFloat ("f"));
-		Assert.Equal ("two words", c.GetString ("t"));
+		Assert.Equal ("<two & \"words\">", c.GetString ("t"));
 		Assert.Equal (new Vector3 (1.5f, -2, 0), c.GetVector2 ("v2"));
 		Assert.Equal (new Vector3 (1, 2.25f, -3), c.GetVector3 ("v3"));
 		Assert.Equal (new Quaternion (0.1f, 0.2f, 0.3f, 0.9f), c.GetQuaternion ("q"));
-		Assert.Equal (new[] { "x", "y z" }, c.GetStringList ("l"));
+		Assert.Equal (new[] { "x", "y & <z>" }, c.GetStringList ("l"));
 		NoErrors ();
 	}
 

@@ -52,6 +52,16 @@ public class TurretShopTests : TurretScene
 		return f;
 	}
 
+	/// <summary>A clickable tower's upgrade panel and range sphere, both hidden.</summary>
+	static (Canvas, MeshRenderer) Panel (GameObject tower)
+	{
+		tower.layer = 17;
+		Canvas panel = Obj ("panel", "Untagged", tower.transform, typeof (Canvas)).GetComponent<Canvas> ();
+		MeshRenderer range = Obj ("range", "Untagged", tower.transform, typeof (MeshRenderer)).GetComponent<MeshRenderer> ();
+		panel.enabled = range.enabled = false;
+		return (panel, range);
+	}
+
 	static void HasCameras (followPlayer f, GameObject m, GameObject mt, GameObject a) => Assert.Equal ((m, mt, a), (f.CamM, f.CamMT, f.CamA));
 
 	[Fact]
@@ -139,6 +149,8 @@ public class TurretShopTests : TurretScene
 	public void TowersAndCannonsAreBuiltOnTheirOwnSpots ()
 	{
 		WithMarker (turrets[4]);
+		turrets[4].AddComponent<BoxCollider> ();
+		Panel (turrets[4]);
 		ghosts[4].tag = "parcel";
 		ghosts[5].tag = "turretGhost";
 		(ms2.spawnPos, ms2.spawnUnpos) = (Tagged ("place", "mark"), Tagged ("taken", "mark"));
@@ -151,7 +163,10 @@ public class TurretShopTests : TurretScene
 		Near (Vector3.zero, GameObject.Find ("ghost4(Clone)").transform.position);
 		EngineHost.Tap ("Fire1");
 		Assert.Equal ((1000, "build"), (Gold.g, Last (terrainSound)));
-		HasCameras (GameObject.Find ("turret4(Clone)").GetComponentInChildren<followPlayer> (), cam, states.camera3, states.cameraArcher);
+		GameObject built = GameObject.Find ("turret4(Clone)");
+		HasCameras (built.GetComponentInChildren<followPlayer> (), cam, states.camera3, states.cameraArcher);
+		(Canvas panel, MeshRenderer range) = (built.GetComponentInChildren<Canvas> (), built.GetComponentInChildren<MeshRenderer> ());
+		Assert.Equal ((false, false), (panel.enabled, range.enabled));
 		Assert.True (t.GetComponent<isBuildedScript> ().isBuilded);
 		Assert.Equal ((0, 0), (Count ("place(Clone)"), Count ("ghost4(Clone)")));
 		Look (5);
@@ -159,8 +174,11 @@ public class TurretShopTests : TurretScene
 		Assert.Equal (1, Count ("taken(Clone)"));
 		EngineHost.Tap ("Fire1");
 		Assert.Equal ((1000, 1), (Gold.g, Count ("turret4(Clone)")));
+		Assert.Equal ((true, true), (panel.enabled, range.enabled));
 		EngineHost.Tap ("Fire2");
 		Assert.Equal ((false, "click", 0), (shop.isBuying2, Last (terrainSound), Count ("taken(Clone)")));
+		EngineHost.Tap ("Fire1");
+		Assert.Equal ((false, false), (panel.enabled, range.enabled));
 
 		shop.buyingCannon ();
 		Look (5);
@@ -175,20 +193,13 @@ public class TurretShopTests : TurretScene
 		Near (new Vector3 (10, 0, 0), GameObject.Find ("turret5(Clone)").transform.position);
 		Assert.True (c == null);
 		Assert.Equal ((0, 0), (Count ("place(Clone)"), Count ("ghost5(Clone)")));
+		Assert.Equal (new[] { panel }, ms1.canvList);
 		NoErrors ();
 	}
 
 	[Fact]
 	public void ClickingABuiltTowerShowsOrHidesItsUpgradePanel ()
 	{
-		static (Canvas, MeshRenderer) Panel (GameObject tower)
-		{
-			tower.layer = 17;
-			Canvas panel = Obj ("panel", "Untagged", tower.transform, typeof (Canvas)).GetComponent<Canvas> ();
-			MeshRenderer range = Obj ("range", "Untagged", tower.transform, typeof (MeshRenderer)).GetComponent<MeshRenderer> ();
-			panel.enabled = range.enabled = false;
-			return (panel, range);
-		}
 		(Canvas placed, MeshRenderer placedRange) = Panel (Spot (10, 17));
 		ms1.canvList.Add (placed);
 		ms1.meshRendList.Add (placedRange);

@@ -256,6 +256,8 @@ public class TurretTests : TurretScene
 		Assert.Equal (1.5f, walker.defSpeed);
 		EngineHost.Run (5);
 		Assert.Equal (3, nav.speed);
+		Assert.Empty (s.enemies);
+		s.slowUp ();
 		Assert.Equal (3, walker.defSpeed);
 		NoErrors ();
 	}
