@@ -68,18 +68,6 @@ public class mouseclick2 : MonoBehaviour {
 	}
 	
 
-	/// <summary>
-	/// The built tower's panel and range join the ones mouseclicks, on this same object, hides on a
-	/// click; a tower without a Canvas adds nothing.
-	/// </summary>
-	void joinPanels(GameObject tower) {
-		Canvas panel = tower.GetComponentInChildren<Canvas>();
-		if (panel == null) return;
-		mouseclicks clicks = GetComponent<mouseclicks>();
-		clicks.canvList.Add(panel);
-		clicks.meshRendList.Add(tower.GetComponentInChildren<MeshRenderer>());
-	}
-
 	void Update () {
 		parcel = GameObject.FindWithTag("parcel");
 		mark = GameObject.FindWithTag("mark");
@@ -120,7 +108,8 @@ public class mouseclick2 : MonoBehaviour {
 					if (MoneyScript.g >= price) {
 						MoneyScript.g -= price;
 						source.PlayOneShot(build);
-						joinPanels((GameObject) Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation));
+						// The built tower joins the panels that mouseclicks, on this same object, hides on a click.
+						GetComponent<mouseclicks>().joinPanels((GameObject) Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation));
 						Destroy(mark);
 						Destroy(parcel);
 						Destroy(turretghost);
@@ -182,7 +171,7 @@ public class mouseclick2 : MonoBehaviour {
 						script1.CamMT = CamMT;
 						script1.CamA = CamA;
 						}
-						joinPanels(tower);
+						GetComponent<mouseclicks>().joinPanels(tower);
 						
 						Destroy(mark);
 						Destroy(parcel);

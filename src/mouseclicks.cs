@@ -79,6 +79,17 @@ public class mouseclicks : MonoBehaviour{
 
 	}
 	
+	/// <summary>
+	/// A built tower's panel and range join the ones a click hides; a tower without a Canvas adds
+	/// nothing. mouseclick2 hands its towers here too.
+	/// </summary>
+	public void joinPanels(GameObject tower) {
+		Canvas panel = tower.GetComponentInChildren<Canvas>();
+		if (panel == null) return;
+		canvList.Add(panel);
+		meshRendList.Add(tower.GetComponentInChildren<MeshRenderer>());
+	}
+
 	void Update() {
 		turretGhost = GameObject.FindWithTag("turretGhost");
 		mark = GameObject.FindWithTag("mark");
@@ -131,9 +142,7 @@ public class mouseclicks : MonoBehaviour{
 						script1.CamM = CamM;
 						script1.CamMT = CamMT;
 						script1.CamA = CamA;
-						// The built tower's panel and range join the ones a click hides.
-						canvList.Add(tower.GetComponentInChildren<Canvas>());
-						meshRendList.Add(tower.GetComponentInChildren<MeshRenderer>());
+						joinPanels(tower);
 						
 						Destroy(mark);
 						Destroy(turretGhost);
