@@ -60,6 +60,12 @@ public class GraphicsScript : MonoBehaviour, IPersistable
             LevelManager.Instance.LoadGame("Options");
             isOptionsLoaded = true;
         } 
+		// The options are not read again when the menu is loaded later in the run, so drop2 is
+		// set from the language already chosen, and Save does not write the scene's default.
+		else
+		{
+			drop2.value = languageScript.lang;
+		}
 		
 	}
 	// Use this for initialization

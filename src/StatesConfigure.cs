@@ -145,6 +145,14 @@ public class StatesConfigure : MonoBehaviour {
             ms1.enabled = true;
             ms2.enabled = true;
             Cursor.visible = true;
+            // Leaving the turret for the overview also frees the hero, as in state 1.
+            archerMiniController.InTower = false;
+            if(transformBool)
+            {
+                archerMiniController.transform.position = transform1.position;
+                archerMiniController.GetComponent<NavMeshAgent>().enabled = true;
+                transformBool = false;
+            }
         }
         if (state == 1)
         {

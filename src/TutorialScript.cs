@@ -118,7 +118,7 @@ public class TutorialScript : MonoBehaviour {
     public bool step6;
     /// <summary>
     /// Counts tutorial enemies killed in stage six, incremented by warrTutScript; stage six's
-    /// second sub-step needs exactly 6.
+    /// second sub-step needs 6.
     /// </summary>
     [HideInInspector] public int step6int;
     public GameObject obj6_1;
@@ -134,7 +134,7 @@ public class TutorialScript : MonoBehaviour {
     public bool step7;
     /// <summary>
     /// Count of kills in stage seven, incremented by warrTutScript; stage seven's third sub-step
-    /// needs exactly 5.
+    /// needs 5.
     /// </summary>
     public int step7int;
     public GameObject obj7_1;
@@ -556,8 +556,8 @@ public class TutorialScript : MonoBehaviour {
                 arrowBuffer.SetActive(false);
                 spawnerTutorial spawn6 = SpawnObj.GetComponent<spawnerTutorial>();
                 spawn6.isSpawning = true;
-                // Exact equality: if the kill count skips past 6, this sub-step never completes.
-                if(step6int == 6)
+                // At least 6, so two kills in one frame that skip past 6 still complete it.
+                if(step6int >= 6)
                 {
                     step6_2 = true;
                 }
@@ -616,7 +616,7 @@ public class TutorialScript : MonoBehaviour {
                 cannonArrow.SetActive(false);
                 spawnerTutorial spawn6 = SpawnObj.GetComponent<spawnerTutorial>();
                 spawn6.isSpawning2 = true;
-                if(step7int == 5)
+                if(step7int >= 5)
                 {
                     step7_3 = true;
                 }
@@ -723,8 +723,8 @@ public class TutorialScript : MonoBehaviour {
             // "...7..." while the count is 7.
             objective1Tekst.text = GameObject.Find("LanguageScript").GetComponent<languageScript>().step9WarunkiText1_2 + step9int.ToString() + GameObject.Find("LanguageScript").GetComponent<languageScript>().step9WarunkiText1_3;
         }
-        // Exact equality, so the completion sound plays only if the count lands on exactly 15.
-        if (step9int == 15 && step9_1 == false)
+        // Plays once, when the count first reaches 15 or more.
+        if (step9int >= 15 && step9_1 == false)
         {
             source.PlayOneShot(done);
             step9_1 = true;

@@ -29,9 +29,10 @@ public class acidBall : MonoBehaviour {
                 // A struck body with a Rigidbody is made kinematic, so physics stops moving it.
                 rb.isKinematic = true;
             }
-            // Destroy takes effect at the end of the frame, so the loop still runs for every
-            // contact and may spawn several pools.
+            // One pool per impact: Destroy takes effect only at the end of the frame, so the loop
+            // is left here.
             Destroy(this.gameObject);
+            break;
         }
     }
 }

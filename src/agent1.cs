@@ -37,9 +37,8 @@ public class agent1 : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 		boltedEvent ();
-        // playerTransf is used here before the null check below, so a destroyed player throws on
-        // this line.
-        dist = Vector3.Distance(playerTransf.position, transform.position);
+        // A destroyed player counts as out of reach, so the attack below is not started.
+        dist = playerTransf != null ? Vector3.Distance(playerTransf.position, transform.position) : float.PositiveInfinity;
 
         if (playerTransf != null)
         {

@@ -311,13 +311,23 @@ public class canvScript : MonoBehaviour {
         }
     }
     public void buyingParcelLaser () {
-        isBuying = false;
-        isBuying2 = true;
-        isBuyingCannon = false;
-        // Uses the same slot 5 prefab as the cannon, but with the isBuying2 flag and no price.
-        script2.InstLaserGhost = turretsGhosts[5];
-        script2.InstLaser = turrets[5];
-        source.PlayOneShot(click);
+        GameObject goldObject = GameObject.FindWithTag("gold");
+        gold goldScript = goldObject.GetComponent<gold>();
+        if (goldScript.g >= canonPrice)
+        {
+            isBuying = false;
+            isBuying2 = true;
+            isBuyingCannon = false;
+            // Uses the same slot 5 prefab as the cannon, and its price, but with the isBuying2 flag.
+            script2.InstLaserGhost = turretsGhosts[5];
+            script2.InstLaser = turrets[5];
+            script2.price = canonPrice;
+            source.PlayOneShot(click);
+        }
+        else
+        {
+            source.PlayOneShot(error);
+        }
     }
     /// <summary>
     /// All four spawners must exist under their tags, otherwise GetComponent is called on null and

@@ -25,8 +25,8 @@ public class isVisibleScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	    // Only an exact count of 2 shows the mesh; a third wall does not hide it again.
-	    if(i == 2)
+	    // A count of 2 or more shows the mesh; a third wall does not hide it again.
+	    if(i >= 2)
         {
             mesh.enabled = true;
         }

@@ -6,9 +6,9 @@ public partial class languageScript
 {
 	/// <summary>
 	/// The set language flag as a dropdown index, 0 English to 7 Portuguese; English when no flag
-	/// is set.
+	/// is set. GraphicsScript also shows it on the language dropdown.
 	/// </summary>
-	int lang;
+	public static int lang => angielski ? 0 : polski ? 1 : hiszpanski ? 2 : rosyjski ? 3 : niemiecki ? 4 : chinese ? 5 : turecki ? 6 : portugalski ? 7 : 0;
 
 	/// <summary>
 	/// Writes every label in the chosen language and fills the strings other scripts read. Each
@@ -19,8 +19,6 @@ public partial class languageScript
 	/// </summary>
 	void changeLanguage ()
 	{
-		lang = angielski ? 0 : polski ? 1 : hiszpanski ? 2 : rosyjski ? 3 : niemiecki ? 4 : chinese ? 5 : turecki ? 6 : portugalski ? 7 : 0;
-
 		//MainMenu
 		Set (rightPanelStartText, "Start", "Start", "Comenzar", "Начать", "Start", "开始", "Başla", "Começar");
 		Set (rightPanelLoadText, "Load", "Wczytaj", "Cargar", "Загрузить", "Laden", "读取", "Yükle", "Carregar");

@@ -131,7 +131,7 @@ public class minigun : MonoBehaviour {
                     ps.Stop();
                 }
             }
-            else if (Input.GetMouseButtonUp(0))
+            else if (!Input.GetMouseButton(0) && !heatFalling)
             {
                 foreach (GameObject go in smoke)
                 {

@@ -32,10 +32,10 @@ class			particleAcid: MonoBehaviour {
 					{
 						timer += Time.deltaTime;
 						timer2 += Time.deltaTime;
-						// Growth lasts fps/60 seconds, adding finishSize/fps per frame; at the
-						// defaults that is 5 seconds.
+						// Growth lasts fps/60 seconds, adding finishSize over that time whatever the
+						// frame rate; at the defaults that is 5 seconds.
 						if (timer < fps / 60L)
-							col.radius += finishSize / fps;
+							col.radius += finishSize / fps * 60 * Time.deltaTime;
 						// Destroyed enemies are removed first so the damage loop below never reads
 						// a component from a dead object.
 						for (int i = 0; i < enemies.Count; i++)

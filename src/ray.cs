@@ -54,6 +54,10 @@ public class ray : MonoBehaviour {
 	anim.SetBool ("shooting", true);
 	Debug.Log(hit.collider.gameObject.name);
 	target = hit.collider.gameObject;
+	// Read before the shot below, so it hits this enemy and not the one seen last frame.
+	if(target != null) {
+	life =  (health) target.GetComponent(typeof(health));
+	}
 	
 	
 	
@@ -77,9 +81,6 @@ public class ray : MonoBehaviour {
 	parti.SetActive(false);
 	
 	
-	}
-	if(target != null) {
-	life =  (health) target.GetComponent(typeof(health));
 	}
 	}
 	else {

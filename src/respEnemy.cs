@@ -1168,12 +1168,10 @@ public class respEnemy : MonoBehaviour
             else if( i == 23)
             {
                 // Wave 24: enemy[1] on route 2 at 165 and enemy[2] on route 4 at 330.
+                wave.text = "Wave :24";
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    // Here the label is written only when a tick fires, so "Wave :23" stays up
-                    // until the first release of this wave, howOften seconds in.
-                    wave.text = "Wave :24";
                     GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();

@@ -37,7 +37,7 @@ public class rocketDrive : MonoBehaviour
     private void OnTriggerEnter(Collider other) {
 
         if(other.tag!="rocket"){
-            Instantiate( explosion, enemy, transform.rotation);
+            Instantiate( explosion, transform.position, transform.rotation);
             Vector3 explosionPos = transform.position;
             Collider[] colliders = Physics.OverlapSphere(explosionPos, detonationRange);
             foreach (Collider hit in colliders)

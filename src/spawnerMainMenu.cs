@@ -14,8 +14,8 @@ public class spawnerMainMenu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		ToSpawn ();
-		// n cycles through 0 to 9, so enemies needs ten entries.
-		if (n == 10) {
+		// n cycles through every entry of enemies.
+		if (n == enemies.Length) {
 			n = 0;
 				}
 		// point is written onto the prefab entries, so each later copy carries it into its own

@@ -209,10 +209,10 @@ public class specialattack : MonoBehaviour
 
 
 	/// <summary>
-	/// All aiming, salvo sequencing and recharge run here once per physics step. Every timer is
-	/// advanced by Time.deltaTime, which inside FixedUpdate is the fixed step, for example 0.02 s.
+	/// All aiming, salvo sequencing and recharge run here once per frame, so no press or release
+	/// of a button is missed or seen twice. Every timer is advanced by Time.deltaTime.
 	/// </summary>
-	void FixedUpdate()
+	void Update()
 	{
 		for (int i = 0; i < bombersOnMap.Count; i++)
 		{
@@ -231,7 +231,7 @@ public class specialattack : MonoBehaviour
 		{
 			bomberLessThanX = false;
 		}
-		// The buy sound source is looked up again every step on whichever camera is currently
+		// The buy sound source is looked up again every frame on whichever camera is currently
 		// tagged main.
 		if (Camera.main != null)
 		{
@@ -240,8 +240,10 @@ public class specialattack : MonoBehaviour
 		Ray ray = cameraMain.ScreenPointToRay(Input.mousePosition);
 		// hitInfo keeps the last surface point under the mouse. If the ray misses, every placement
 		// and aim below reuses that previous point.
-		if (Physics.Raycast(ray, out hitInfo, range, ignoreLayer))
+		RaycastHit hit;
+		if (Physics.Raycast(ray, out hit, range, ignoreLayer))
 		{
+			hitInfo = hit;
 			if (inHand1 != null)
 			{
 				inHand1.transform.position = hitInfo.point;
@@ -1260,7 +1262,7 @@ public class specialattack : MonoBehaviour
 			if (c == howMuchBomber)
 			{
 				c = 0;
-				timer = 0.0f;
+				timer3 = 0.0f;
 				shoot4 = false;
 			}
 		}

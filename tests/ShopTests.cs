@@ -89,7 +89,7 @@ public class TurretShopTests : TurretScene
 			shop.unbuy ();
 			Assert.False (shop.isBuying || shop.isBuying2);
 		}
-		// unbuy leaves the cannon chosen; buying2, buying4 and buyingParcelLaser ask no gold and keep the last price.
+		// unbuy leaves the cannon chosen; buying2 and buying4 ask no gold and keep the last price; buyingParcelLaser takes the cannon's.
 		Assert.True (shop.isBuyingCannon);
 		Gold.g = 0;
 		shop.buying2 ();
@@ -97,7 +97,11 @@ public class TurretShopTests : TurretScene
 		shop.buying4 ();
 		Assert.Equal ((false, true, turrets[3], ghosts[3], 1000), (shop.isBuying, shop.isBuying2, ms2.InstLaser, ms2.InstLaserGhost, ms2.price));
 		shop.buyingParcelLaser ();
-		Assert.Equal ((false, true, turrets[5], ghosts[5]), (shop.isBuyingCannon, shop.isBuying2, ms2.InstLaser, ms2.InstLaserGhost));
+		Assert.Equal (("error", turrets[3]), (Last (sound), ms2.InstLaser));
+		Gold.g = 1000;
+		ms2.price = 0;
+		shop.buyingParcelLaser ();
+		Assert.Equal ((false, true, turrets[5], ghosts[5], 1000), (shop.isBuyingCannon, shop.isBuying2, ms2.InstLaser, ms2.InstLaserGhost, ms2.price));
 		Assert.Equal ("click", Last (sound));
 		NoErrors ();
 	}

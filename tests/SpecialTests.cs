@@ -182,6 +182,7 @@ public class TowerSpecialTests : TowerSceneTest
 		Assert.True (ghost.transform.position.x > 5);
 		Aim (960);
 		Click ();
+		Steps ();
 		Assert.True (ghost == null && sa.buttonCanon.fillAmount < 0.01f);
 		Assert.Equal ((900f, dark), (enemy.life, sa.Colors[6].color));
 		Secs (4);

@@ -266,6 +266,7 @@ namespace DALMEZA.Storage
                 string propType = propNode.Attributes["valuetype"].Value;
                 so.Name = propName;
                 so.Value = propValue;
+                so.ValueType = Type.GetType(propType) ?? typeof(Vector3).Assembly.GetType(propType);
                 
                 // An entry already in the container wins, and a same-named entry from the file is
                 // ignored.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Security;
 using UnityEngine;
 using System.Xml;
 
@@ -238,15 +239,14 @@ namespace DALMEZA.Storage
             string xml = string.Empty;
             foreach(StorageObject1 so in _storageDic.Values)
             {
-                // Text is concatenated without escaping, so names, values and items must not
-                // contain quotes, ampersands or angle brackets if the output is to parse as XML.
-                // valuetype comes from Type.ToString, e.g. "System.Int32".
-                xml = xml + "<prop name=\"" + so.Name + "\" value=\"" + so.Value + "\" valuetype=\"" + so.ValueType + "\">";
+                // Names, values and items are escaped, so quotes, ampersands and angle brackets
+                // still parse as XML. valuetype comes from Type.ToString, e.g. "System.Int32".
+                xml = xml + "<prop name=\"" + SecurityElement.Escape(so.Name) + "\" value=\"" + SecurityElement.Escape(so.Value) + "\" valuetype=\"" + so.ValueType + "\">";
                 if (so.ValueType == typeof(List<string>))
                 {
                     foreach(string s in so.StringList)
                     {
-                        xml += "<item>" + s + "</item>";
+                        xml += "<item>" + SecurityElement.Escape(s) + "</item>";
                     }
                 }
                 xml += "</prop>";
@@ -266,17 +266,19 @@ namespace DALMEZA.Storage
                 string propType = propNode.Attributes["valuetype"].Value;
                 so.Name = propName;
                 so.Value = propValue;
+                so.ValueType = Type.GetType(propType) ?? typeof(Vector3).Assembly.GetType(propType);
                 
                 // An entry already in the container wins, and a same-named entry from the file is
                 // ignored.
                 if (_storageDic.ContainsKey(propName) == false)
                 {
-                    if (propType == "System.Collections.Generic.List<string>")
+                    if (propType == typeof(List<string>).ToString())
                     {
-                        XmlNodeList nList = propNode.SelectNodes("/item");
+                        so.StringList = new List<string>();
+                        XmlNodeList nList = propNode.SelectNodes("item");
                         foreach(XmlNode node in nList)
                         {
-                            so.StringList.Add(node.Value);
+                            so.StringList.Add(node.InnerText);
                         }
                     }
                     _storageDic[propName] = so;
