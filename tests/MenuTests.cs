@@ -192,7 +192,7 @@ public class MenuTests : SceneTest
 		Transform point = Obj ("Point").transform;
 		point.position = new Vector3 (10, 0, 0);
 		var spawner = Add<spawnerMainMenu> ("Spawner");
-		spawner.enemies = Enumerable.Range (0, 10).Select (i => EngineHost.NewAsset ("Fig" + i, typeof (NavMeshAgent), typeof (mainMenuAgent))).ToArray ();
+		spawner.enemies = Enumerable.Range (0, 5).Select (i => EngineHost.NewAsset ("Fig" + i, typeof (NavMeshAgent), typeof (mainMenuAgent))).ToArray ();
 		spawner.point = point;
 		EngineHost.Step (1, 0.6f);
 		Assert.Empty (Object.FindObjectsOfType<mainMenuAgent> ());
@@ -200,7 +200,7 @@ public class MenuTests : SceneTest
 		Assert.Single (Object.FindObjectsOfType<mainMenuAgent> ());
 		EngineHost.Step (20, 0.6f);
 		mainMenuAgent[] figures = Object.FindObjectsOfType<mainMenuAgent> ();
-		Assert.Equal (Enumerable.Range (0, 11).Select (i => "Fig" + i % 10 + "(Clone)"), figures.Select (f => f.name));
+		Assert.Equal (Enumerable.Range (0, 11).Select (i => "Fig" + i % 5 + "(Clone)"), figures.Select (f => f.name));
 		Assert.True (Vector3.Distance (point.position, figures[0].transform.position) < 1e-3f);
 		Assert.InRange (figures[9].transform.position.x, 1f, 9f);
 		NoErrors ();

@@ -209,6 +209,14 @@ public class SaveTests : SceneTest
 			menu.effects[i].isOn ^= true;
 			Assert.Contains ($"name=\"{keys[i]}Bool\" value=\"{menu.effects[i].isOn}\"", Saved ());
 		}
+		// The menu twice more in the same run, reading the options and then not again: the chosen
+		// language stays on the dropdown and in the next save.
+		for (int k = 0; k < 2; k++) {
+			Open (0);
+			Assert.Equal (3, menu.language.value);
+		}
+		menu.levels[0].isOn = true;
+		menu.levels[1].isOn = true;
 
 		NewRun ();
 		Open (0);
@@ -259,6 +267,23 @@ public class SaveTests : SceneTest
 		Assert.Equal (new Quaternion (0.1f, 0.2f, 0.3f, 0.9f), c.GetQuaternion ("q"));
 		Assert.Equal (new[] { "x", "y & <z>" }, c.GetStringList ("l"));
 		NoErrors ();
+	}
+
+	[Fact]
+	public void BothContainersWriteALoadedSaveBackAsItWas ()
+	{
+		foreach (Type t in new[] { typeof (StorageContainer), typeof (StorageContainer1) }) {
+			string Xml (object c) => (string)t.GetMethod ("ToXml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (c, null);
+			object first = Activator.CreateInstance (t), loaded = Activator.CreateInstance (t);
+			t.GetMethod ("AddString").Invoke (first, new object[] { "t", "<two & \"words\">" });
+			t.GetMethod ("AddVector3").Invoke (first, new object[] { "v3", new Vector3 (1, 2.25f, -3) });
+			t.GetMethod ("AddStringList").Invoke (first, new object[] { "l", new List<string> { "x", "y & <z>" } });
+			var doc = new System.Xml.XmlDocument ();
+			doc.LoadXml ("<gameobject>" + Xml (first) + "</gameobject>");
+			t.GetMethod ("FromXml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke (loaded, new object[] { doc.DocumentElement });
+			Assert.Equal (new[] { "x", "y & <z>" }, (List<string>)t.GetMethod ("GetStringList").Invoke (loaded, new object[] { "l" }));
+			Assert.Equal (Xml (first), Xml (loaded));
+		}
 	}
 
 	[Fact]

@@ -358,6 +358,22 @@ public class TutorialTests : SceneTest
 	}
 
 	[Fact]
+	public void TutorialCountsThatJumpPastTheMarkStillCompleteTheStage ()
+	{
+		Build ();
+		EngineHost.Step ();
+		tut.step1 = tut.step2 = tut.step3 = tut.step4 = tut.step5 = tut.step6_1 = tut.step6 = tut.step7_2 = true;
+		(tut.step6int, tut.step7int, tut.step9int) = (5, 4, 14);
+		EngineHost.Step ();
+		Assert.Equal ((false, false, false), (tut.step6_2, tut.step7_3, tut.step9_1));
+		// Two enemies dying in one frame: 5 -> 7, 4 -> 6, 14 -> 16.
+		(tut.step6int, tut.step7int, tut.step9int) = (7, 6, 16);
+		EngineHost.Step ();
+		Assert.Equal ((true, true, true), (tut.step6_2, tut.step7_3, tut.step9_1));
+		NoErrors ();
+	}
+
+	[Fact]
 	public void TutorialBuildStepsAreMarkedInScene11Only ()
 	{
 		foreach (int scene in new[] { 3, 11 }) {
