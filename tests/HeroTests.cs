@@ -415,6 +415,15 @@ public class HeroTests : SceneTest
 		Assert.False (hero.AtTower);
 		EngineHost.Tap (KeyCode.Alpha1);
 		Is (0, true, true, false, false, false, true, false, false);
+
+		hero.transform.position = new Vector3 (0, 0, 19);
+		EngineHost.Step (2);
+		EngineHost.Tap (KeyCode.Alpha3);
+		Assert.True (hero.InTower && !agent.enabled);
+		EngineHost.Tap (KeyCode.Alpha1);
+		Is (0, true, true, false, false, false, true, false, false);
+		Assert.True (!hero.InTower && agent.enabled);
+		Assert.Equal (states.transform1.position, hero.transform.position);
 		NoErrors ();
 	}
 

@@ -353,9 +353,13 @@ public class TurretTests : TurretScene
 		Assert.Equal (0.1f, GameObject.Find ("pool(Clone)").transform.position.y);
 		EngineHost.Step (8, Eighth);
 		Assert.Equal (new[] { 960f, 1000f }, new[] { a.life, b.life });
-		Assert.True (GameObject.Find ("cloud").GetComponent<SphereCollider> ().radius > 0.02f);
+		SphereCollider cloudCol = GameObject.Find ("cloud").GetComponent<SphereCollider> ();
+		Assert.True (cloudCol.radius > 0.02f);
 		EngineHost.Step (10, Eighth);
 		Assert.Equal (2, Count ("pool(Clone)"));
+		// Growth lasts 5 s and adds finishSize whatever the frame rate, here 8 fps.
+		EngineHost.Step (24, Eighth);
+		Assert.InRange (cloudCol.radius, 0.01f + 0.9f * 0.95f, 0.01f + 0.9f * 1.05f);
 		NoErrors ();
 	}
 
