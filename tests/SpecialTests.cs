@@ -151,6 +151,24 @@ public class TowerSpecialTests : TowerSceneTest
 	}
 
 	[Fact]
+	public void RocketClickCountsInFramesWithoutAPhysicsStep ()
+	{
+		Build ();
+		sa.BuyRadar (); sa.BuyRockets ();
+		// 0.1 s frames under a 0.25 s physics step: of the press frame and the release frame, at least one has no step.
+		Time.fixedDeltaTime = 0.25f;
+		sa.specialAttack1 ();
+		Aim (960);
+		GameObject marker = GameObject.Find ("marker(Clone)");
+		Click ();
+		Assert.True (marker == null && sa.buttonRockets.fillAmount < 0.01f);
+		Assert.Equal (dark, sa.Colors[5].color);
+		Secs (3);
+		Assert.Equal (4, Object.FindObjectsOfType<rocketDrive> ().Length);
+		NoErrors ();
+	}
+
+	[Fact]
 	public void FireballsGoToEveryLiveEnemyAndSpendOnlyWhenSent ()
 	{
 		Build ();
