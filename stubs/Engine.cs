@@ -342,7 +342,7 @@ namespace UnityStandIn
 		/// <summary>Loads a scene as the game would and runs the frame in which it arrives.</summary>
 		public static void LoadScene (int index) { SceneManager.LoadScene (index); Step (); }
 
-		public static string PersistentDataPath { get => Application.dataPath; set => Application.dataPath = value; }
+		public static string PersistentDataPath { get => Application.persistentPath; set => Application.persistentPath = value; }
 		public static void SetScreen (int width, int height) { Screen.width = width; Screen.height = height; }
 
 		/// <summary>A new prefab: not in the scene, never updated or found, kept across loads.</summary>

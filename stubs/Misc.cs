@@ -56,8 +56,8 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		internal static string dataPath = System.IO.Path.Combine (System.IO.Path.GetTempPath (), "standin-data");
-		public static string persistentDataPath => dataPath;
+		internal static string persistentPath = System.IO.Path.Combine (System.IO.Path.GetTempPath (), "standin-data");
+		public static string persistentDataPath => persistentPath;
 		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public static int loadedLevel => Engine.sceneIndex;
 		[Obsolete ("Old Unity API, kept for the scripts that call it.")] public static void LoadLevel (int index) { Engine.RequestLoad (index, null); }
 		public static void Quit () { EngineHost.QuitCalled = true; }
