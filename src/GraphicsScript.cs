@@ -50,8 +50,8 @@ public class GraphicsScript : MonoBehaviour, IPersistable
 	public GameObject languagePanel;
 	void Awake()
 	{
-		string path2 = Path.DirectorySeparatorChar.ToString();
-        string optionsDirectoryPath = Application.persistentDataPath + path2 + "Options";
+		string slash = Path.DirectorySeparatorChar.ToString();
+        string optionsDirectoryPath = Application.persistentDataPath + slash + "Options";
 
 		// Loading only when the Options directory exists means a first run keeps the default
 		// static values.
