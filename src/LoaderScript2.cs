@@ -18,7 +18,7 @@ public class LoaderScript2 : MonoBehaviour {
 	public RectTransform circle;
     public Animator circleObj;
     private float timer = 0;
-    private bool boolean;
+    private bool loadStarted;
 
 	// Use this for initialization
 	void Start () {
@@ -30,8 +30,8 @@ public class LoaderScript2 : MonoBehaviour {
     void StartwithHint()
     {
         timer += Time.deltaTime;
-	  // boolean makes the load start only once.
-	  if (timer >= 8 && boolean == false)
+	  // loadStarted makes the load start only once.
+	  if (timer >= 8 && loadStarted == false)
         {
             
            
@@ -39,7 +39,7 @@ public class LoaderScript2 : MonoBehaviour {
             // Disabling the animator also switches Update to driving the ring from load progress.
             circleObj.enabled =false;
             StartCoroutine("LoadNextLevelAsync");
-                boolean = true;
+                loadStarted = true;
            
         }
     }
