@@ -49,10 +49,10 @@ public class DeleteSave : MonoBehaviour {
       }
       
       void fill() {
-      Transform[] n = GetComponentsInChildren<Transform>();
+      Transform[] children = GetComponentsInChildren<Transform>();
       // A length of 1 means only this object's own Transform is left, so all child buttons have
       // been destroyed.
-      if(n.Length == 1) {
+      if(children.Length == 1) {
       GameObject.Find("LoadPanel").GetComponent<ButtonList>().Fill();
       fillBool = false;
       }
