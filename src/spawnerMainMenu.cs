@@ -20,8 +20,8 @@ public class spawnerMainMenu : MonoBehaviour {
 				}
 		// point is written onto the prefab entries, so each later copy carries it into its own
 		// Start.
-		foreach (GameObject i in enemies){ //set destination point for every character
-				mainMenuAgent scr = i.GetComponent <mainMenuAgent>();
+		foreach (GameObject enemy in enemies){ //set destination point for every character
+				mainMenuAgent scr = enemy.GetComponent <mainMenuAgent>();
 				if(scr != null){
 				scr.point = point;}
 		}
