@@ -51,8 +51,8 @@ public class LoaderScript2 : MonoBehaviour {
         if (!circleObj.enabled)
         {
             // 7.2 degrees per percent, so 100 percent turns the ring 720 degrees, two full turns.
-            float curProgress =progress * 7.2f;
-            circle.rotation = Quaternion.Euler(0, 0, -curProgress);
+            float angle =progress * 7.2f;
+            circle.rotation = Quaternion.Euler(0, 0, -angle);
             if (ao !=null && !doneLoadingScene)
             {
                 progress = ao.progress * 100;
