@@ -51,7 +51,7 @@ public class ButtonList : MonoBehaviour {
 			{
 				// Entries named "Options" get no button.
 				if (text != "Options") {
-					GameObject newButton = (GameObject)Instantiate (ButtonTemplate);
+					GameObject newButton = Instantiate (ButtonTemplate);
 					// The button's object name is the save name, which LoaderButton passes to
 					// LoadGame.
 					newButton.name = text;

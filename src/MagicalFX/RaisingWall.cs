@@ -26,7 +26,7 @@ namespace MagicalFX
                 {
                     // Centers the row: Number 7 gives Offset -3, so spawning starts 3 units to the
                     // left.
-                    Offset = -(int)(skill.Number / 2);
+                    Offset = -(skill.Number / 2);
                 }
 
             }
@@ -40,7 +40,7 @@ namespace MagicalFX
             {
                 // Spawn point is Distance ahead and Offset sideways along this object's right
                 // axis.
-                GameObject instance = (GameObject)Instantiate(Skill, transform.position + transform.forward * Distance + transform.right * Offset, Skill.transform.rotation);         //Spawn skill
+                GameObject instance = Instantiate(Skill, transform.position + transform.forward * Distance + transform.right * Offset, Skill.transform.rotation);         //Spawn skill
                 // The skill faces along this object's right axis, across the caster's front.
                 instance.transform.forward = transform.right;                                                                                                                   //Customize direction
             }
