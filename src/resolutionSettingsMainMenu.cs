@@ -24,8 +24,7 @@ public class resolutionSettingsMainMenu : MonoBehaviour
         }
 
         string path;
-        System.Char trenner = Path.DirectorySeparatorChar;
-        string trennerString = trenner.ToString();
+        string trennerString = Path.DirectorySeparatorChar.ToString();
         path = Application.persistentDataPath + trennerString + "Options";
         // Without an "Options" folder the last entry of Screen.resolutions is picked; otherwise
         // the static value is used, which GraphicsScript.Awake loads from the saved options.
