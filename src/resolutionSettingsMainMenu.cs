@@ -18,8 +18,8 @@ public class resolutionSettingsMainMenu : MonoBehaviour
         {
 
             // Each entry's index matches its index in resolutions, which valueChange relies on.
-            string options = res.width + "x" + res.height;
-            drop.options.Add(new Dropdown.OptionData(options));
+            string label = res.width + "x" + res.height;
+            drop.options.Add(new Dropdown.OptionData(label));
 
         }
 
