@@ -11,10 +11,10 @@ public class ArcherShirtColor : MonoBehaviour {
     public void changeShirtColor()
     {
         // Starts from white so alpha stays 1; only RGB come from the sliders.
-        Color color1 = Color.white;
-        color1.r = DodsColorsScript.redValue;
-        color1.g = DodsColorsScript.greenValue;
-        color1.b = DodsColorsScript.blueValue;
-        GetComponent<SkinnedMeshRenderer>().materials[0].color = color1;
+        Color shirtColor = Color.white;
+        shirtColor.r = DodsColorsScript.redValue;
+        shirtColor.g = DodsColorsScript.greenValue;
+        shirtColor.b = DodsColorsScript.blueValue;
+        GetComponent<SkinnedMeshRenderer>().materials[0].color = shirtColor;
     }
 }
