@@ -34,7 +34,7 @@ public class agent : MonoBehaviour {
 	private bool changeSpeed = true;
 	[HideInInspector]
 	public float keepSpeed = 3;
-	private SkinnedMeshRenderer material;
+	private SkinnedMeshRenderer meshRenderer;
 	public Color color1;
 	public Color color2;
 	// Use this for initialization
@@ -43,7 +43,7 @@ public class agent : MonoBehaviour {
 		colors script = GameObject.Find ("Terrain").GetComponent<colors> ();
 		color1 = script.color1;
 		color2 = script.color2;
-		material = GetComponentInChildren<SkinnedMeshRenderer> ();
+		meshRenderer = GetComponentInChildren<SkinnedMeshRenderer> ();
 		przeskok = false;
 		nav = GetComponent <NavMeshAgent> ();
 		anim = GetComponent <Animator> ();
@@ -199,7 +199,7 @@ public class agent : MonoBehaviour {
     }
 	private void boltedEvent () {
 		if (bolted == true) {
-			material.material.color = color2;
+			meshRenderer.material.color = color2;
 
 			if (changeSpeed == true) {
 				// keepSpeed selects how much the slow removes from defSpeed: 1 sets it to 1, 3
@@ -223,7 +223,7 @@ public class agent : MonoBehaviour {
 			slowTimer += Time.deltaTime;
 		}
 		if (slowTimer >= 10) {
-			material.material.color = color1;
+			meshRenderer.material.color = color1;
 
 
 			// This reverses the reduction above, so keepSpeed must not change while the enemy is

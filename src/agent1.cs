@@ -17,13 +17,13 @@ public class agent1 : MonoBehaviour {
     private Transform playerTransf;
 	public bool bolted;
 	private float slowTimer;
-	private SkinnedMeshRenderer material;
+	private SkinnedMeshRenderer meshRenderer;
 	public Color color1;
 	public Color color2;
 	// Use this for initialization
 	void Start () {
 
-		material = GetComponentInChildren<SkinnedMeshRenderer> ();
+		meshRenderer = GetComponentInChildren<SkinnedMeshRenderer> ();
 
 
 		playerTransf = GameObject.FindWithTag("Player").GetComponent<Transform>();
@@ -68,7 +68,7 @@ public class agent1 : MonoBehaviour {
     }
 	private void boltedEvent () {
 		if (bolted == true) {
-			material.material.color = color2;
+			meshRenderer.material.color = color2;
 
 			// The slow subtracts a fixed 1.2 from defSpeed for 10 s; only nav.speed changes, so
 			// defSpeed remains the restore value.
@@ -77,7 +77,7 @@ public class agent1 : MonoBehaviour {
 		}
 		if (slowTimer >= 10) {
 			bolted = false;
-			material.material.color = color1;
+			meshRenderer.material.color = color1;
 
 			nav.speed = defSpeed;
 			slowTimer = 0;

@@ -6,7 +6,7 @@ using UnityEngine;
 public class isVisibleScript : MonoBehaviour {
 
     public int i;
-    private MeshRenderer mesh;
+    private MeshRenderer meshRenderer;
 
 
 
@@ -18,8 +18,8 @@ public class isVisibleScript : MonoBehaviour {
         }
     }
 	void Start () {
-        mesh = GetComponent<MeshRenderer>();
-        mesh.enabled = false;
+        meshRenderer = GetComponent<MeshRenderer>();
+        meshRenderer.enabled = false;
         i = 0;
 	}
 	
@@ -28,7 +28,7 @@ public class isVisibleScript : MonoBehaviour {
 	    // A count of 2 or more shows the mesh; a third wall does not hide it again.
 	    if(i >= 2)
         {
-            mesh.enabled = true;
+            meshRenderer.enabled = true;
         }
 	}
 }
