@@ -16,7 +16,7 @@ public class agent : MonoBehaviour {
 	private float timer;
 	private Animator anim;
 	private GameObject archer;
-    private archerVer1 health;
+    private archerVer1 hero;
     public float dmg = 15f;
 	public GameObject bolt;
     public GameObject bomb;
@@ -61,11 +61,11 @@ public class agent : MonoBehaviour {
 		boltedEvent ();
 
 		archer = GameObject.FindGameObjectWithTag ("Player");
-        if (archer != null) {health = archer.GetComponent<archerVer1>();}
+        if (archer != null) {hero = archer.GetComponent<archerVer1>();}
 
 		dist = Vector3.Distance (points [i].position, transform.position);
 
-		if (archer != null && health.isDead == false) {
+		if (archer != null && hero.isDead == false) {
 			dist2 = Vector3.Distance (transform.position, archer.transform.position);
 			// At exactly 10 this branch wins, so the else-if below only runs for distances under
 			// 10.
@@ -123,7 +123,7 @@ public class agent : MonoBehaviour {
 	/// least once.
 	/// </summary>
 	public void attackSword () {
-		health.health -= dmg;
+		hero.health -= dmg;
 	}
 	public void crossBow () {
 		if (bolt != null && shootPoint != null) {
@@ -175,7 +175,7 @@ public class agent : MonoBehaviour {
         }
     }
     public void roverMethod () {
-        health.health -= dmg2;
+        hero.health -= dmg2;
         if (source != null) {
             source.PlayOneShot(RoverSound1);
         }

@@ -10,7 +10,7 @@ public class agent1 : MonoBehaviour {
 	private NavMeshAgent  nav;
 	public float dist;
     private health1 script;
-    private archerVer1 health;
+    private archerVer1 hero;
     private AudioSource source;
     public AudioClip attackclip;
     public AudioClip goreSplat;
@@ -28,7 +28,7 @@ public class agent1 : MonoBehaviour {
 
 		playerTransf = GameObject.FindWithTag("Player").GetComponent<Transform>();
         source = GetComponent<AudioSource>();
-        health = GameObject.FindWithTag("Player").GetComponent<archerVer1>();
+        hero = GameObject.FindWithTag("Player").GetComponent<archerVer1>();
         anim = GetComponent<Animator>();
         nav = GetComponent<NavMeshAgent>();
         script = GetComponent<health1>();
@@ -46,7 +46,7 @@ public class agent1 : MonoBehaviour {
         }
         // Attacking requires both sides to have life at or above 0; at exactly 0 the attack is
         // still allowed.
-        if (dist <= nav.stoppingDistance && script.life >= 0 && health.health >= 0)
+        if (dist <= nav.stoppingDistance && script.life >= 0 && hero.health >= 0)
         {
                 transform.LookAt(playerTransf.position);
                 anim.SetBool("isAttacking", true);
@@ -59,11 +59,11 @@ public class agent1 : MonoBehaviour {
     }
     public void attack()
     {
-        if (health != null && health.health >= 0)
+        if (hero != null && hero.health >= 0)
         {
             source.PlayOneShot(attackclip, 0.5f);
             source.PlayOneShot(goreSplat, 0.3f);
-            health.health -= 15;
+            hero.health -= 15;
         }
     }
 	private void boltedEvent () {
