@@ -19,7 +19,7 @@ public class health : MonoBehaviour {
     public GameObject cloneshield;
     public GameObject sword;
     public GameObject clonesword;
-    private bool x;
+    private bool dropped;
     public bool turnOffAnim = true;
     private agent script;
     public int howMuchGold;
@@ -102,9 +102,9 @@ public class health : MonoBehaviour {
 			if (script != null) {
 				script.enabled = false;
 			}
-            // x makes sure gold and equipment drops happen only once, because Life keeps running
+            // dropped makes sure gold and equipment drops happen only once, because Life keeps running
             // every frame until the object is destroyed.
-            if (x == false) {
+            if (dropped == false) {
                 GameObject goldObject = GameObject.FindWithTag("gold");
                 if (goldObject != null)
                 {
@@ -121,7 +121,7 @@ public class health : MonoBehaviour {
                     Instantiate(clonesword, sword.transform.position, sword.transform.rotation);
                 }
 
-                x = true;
+                dropped = true;
             }
             timer += Time.deltaTime;
             if (timer >= 7)

@@ -13,7 +13,7 @@ public class healthRad : MonoBehaviour {
 	public GameObject cloneshield ;
 	public GameObject sword ;
 	public GameObject clonesword ;
-	private bool x ; //only drop clone item once
+	private bool dropped ; //only drop clone item once
 	private agent script ;
 
 	public float life = 1000;
@@ -86,8 +86,8 @@ public class healthRad : MonoBehaviour {
 			anim.enabled = false;
 			script.enabled = false;
 
-			// Gold and the item swap run once per death, guarded by x.
-			if(!x){ //spawn sword nad shield
+			// Gold and the item swap run once per death, guarded by dropped.
+			if(!dropped){ //spawn sword nad shield
                 //gold
 				GameObject goldtag = GameObject.FindWithTag("gold");
                 gold goldscr = goldtag.GetComponent<gold>();
@@ -98,7 +98,7 @@ public class healthRad : MonoBehaviour {
 				Destroy(sword);
 				Instantiate(cloneshield, shield.transform.position, shield.transform.rotation);
 				Instantiate(clonesword, sword.transform.position, sword.transform.rotation);}
-				x = true;
+				dropped = true;
 			}
 
 			// The object is removed about seven seconds after life first reaches zero.
