@@ -33,14 +33,14 @@ public class health : MonoBehaviour {
 		script = GetComponent<agent> ();
 		this.agent = GetComponent<NavMeshAgent>();
 		anim = GetComponent<Animator>();
-		StatesConfigure script2 = GameObject.Find ("Terrain").GetComponent<StatesConfigure> ();
+		StatesConfigure states = GameObject.Find ("Terrain").GetComponent<StatesConfigure> ();
 
-		if (script2 != null) {
+		if (states != null) {
 			// state 0 selects CamM, state 1 selects CamA, and any other value selects CamMT. If
 			// StatesConfigure is missing, MainCamera stays null and line 650 throws.
-			if (script2.state == 0) {
+			if (states.state == 0) {
 				MainCamera = CamM;
-			} else if (script2.state == 1) {
+			} else if (states.state == 1) {
 				MainCamera = CamA;
 			} else {
 				MainCamera = CamMT;
@@ -59,12 +59,12 @@ public class health : MonoBehaviour {
 	void Update () {
 		// The camera is looked up again every frame so the bar follows camera switches made during
 		// play.
-		StatesConfigure script = GameObject.Find ("Terrain").GetComponent<StatesConfigure> ();
+		StatesConfigure states = GameObject.Find ("Terrain").GetComponent<StatesConfigure> ();
 
-		if (script != null) {
-			if (script.state == 0) {
+		if (states != null) {
+			if (states.state == 0) {
 				MainCamera = CamM;
-			} else if (script.state == 1) {
+			} else if (states.state == 1) {
 				MainCamera = CamA;
 			} else {
 				MainCamera = CamMT;
