@@ -37,7 +37,7 @@ public class health : MonoBehaviour {
 
 		if (states != null) {
 			// state 0 selects CamM, state 1 selects CamA, and any other value selects CamMT. If
-			// StatesConfigure is missing, MainCamera stays null and line 650 throws.
+			// StatesConfigure is missing, MainCamera stays null and the worldCamera line below throws.
 			if (states.state == 0) {
 				MainCamera = CamM;
 			} else if (states.state == 1) {
