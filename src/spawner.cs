@@ -43,21 +43,21 @@ public class spawner : MonoBehaviour {
         // seconds.
         if (timer >= 2f)
         {
-            DigitalRuby.ThunderAndLightning.LightningBoltPrefabScript _ltg = lighting.GetComponent<DigitalRuby.ThunderAndLightning.LightningBoltPrefabScript>();
-            _ltg.Trigger();
+            DigitalRuby.ThunderAndLightning.LightningBoltPrefabScript lightningScript = lighting.GetComponent<DigitalRuby.ThunderAndLightning.LightningBoltPrefabScript>();
+            lightningScript.Trigger();
             n++;
             timer = 0.0f;
             GameObject newEnemy = (GameObject)Instantiate(enemies[i], whereami.position, Quaternion.identity);
             // The prefab needs agent and health components; it gets this spawner's path points.
-            agent e1 = newEnemy.GetComponent<agent>();
-            e1.points = points;
+            agent script = newEnemy.GetComponent<agent>();
+            script.points = points;
 
             // Camera links come from the mouseclick2 on the object tagged terrain.
-            mouseclick2 c1 = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
-            health h1 = newEnemy.GetComponent<health>();
-            h1.CamM = c1.CamM;
-            h1.CamMT = c1.CamMT;
-            h1.CamA = c1.CamA;
+            mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
+            health enemyHealth = newEnemy.GetComponent<health>();
+            enemyHealth.CamM = changer.CamM;
+            enemyHealth.CamMT = changer.CamMT;
+            enemyHealth.CamA = changer.CamA;
             i++;
         }
     }

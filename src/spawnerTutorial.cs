@@ -48,14 +48,14 @@ public class spawnerTutorial : MonoBehaviour
         {
             LightningBoltPrefabScript lightningScript = blyskawica.GetComponent<LightningBoltPrefabScript>();
             lightningScript.Trigger();
-            var agent = (GameObject)Instantiate(enemies[n], transform.position, Quaternion.identity);
-            var script = agent.GetComponent<agent>();
+            var enemy = (GameObject)Instantiate(enemies[n], transform.position, Quaternion.identity);
+            var script = enemy.GetComponent<agent>();
             script.points = points;
             mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
-            health enemiesAI = agent.GetComponent<health>();
-            enemiesAI.CamM = changer.CamM;
-            enemiesAI.CamMT = changer.CamMT;
-            enemiesAI.CamA = changer.CamA;
+            health enemyHealth = enemy.GetComponent<health>();
+            enemyHealth.CamM = changer.CamM;
+            enemyHealth.CamMT = changer.CamMT;
+            enemyHealth.CamA = changer.CamA;
             n++;
             timer = 0;
         }
@@ -67,14 +67,14 @@ public class spawnerTutorial : MonoBehaviour
         {
             LightningBoltPrefabScript lightningScript = blyskawica.GetComponent<LightningBoltPrefabScript>();
             lightningScript.Trigger();
-            var agent = (GameObject)Instantiate(spiders[i], transform.position, Quaternion.identity);
-            var script = agent.GetComponent<agent>();
+            var enemy = (GameObject)Instantiate(spiders[i], transform.position, Quaternion.identity);
+            var script = enemy.GetComponent<agent>();
             script.points = points;
             mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
-            health enemiesAI = agent.GetComponent<health>();
-            enemiesAI.CamM = changer.CamM;
-            enemiesAI.CamMT = changer.CamMT;
-            enemiesAI.CamA = changer.CamA;
+            health enemyHealth = enemy.GetComponent<health>();
+            enemyHealth.CamM = changer.CamM;
+            enemyHealth.CamMT = changer.CamMT;
+            enemyHealth.CamA = changer.CamA;
             i++;
             timer2 = 0;
         }
