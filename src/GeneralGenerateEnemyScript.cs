@@ -71,10 +71,10 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 	/// </summary>
 	public int i = -1;
 	/// <summary>
-	/// a is the 1-based number of the next spawn in the wave and c the 0-based entry index; both
-	/// advance together after each spawn.
+	/// spawnNumber is the 1-based number of the next spawn in the wave and entry the 0-based
+	/// entry index; both advance together after each spawn.
 	/// </summary>
-	int a = 1;
+	int spawnNumber = 1;
 	float timer = 0;
 	float delay = 0;
 	[HideInInspector]
@@ -87,7 +87,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 	float moveSpeed;
 	int howMuchGold;
 	int howMuchEnemyInWave;
-	int c;
+	int entry;
 	public GameObject camM;
 	public GameObject camMT;
 	public GameObject camA;
@@ -209,7 +209,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 			howMuchEnemyInWave = howMuchWave [i].howMuchEnemy.Count;
 			if (howMuchEnemyInWave != 0) {
 
-				switch(howMuchWave [i].howMuchEnemy[c].whichRoute)
+				switch(howMuchWave [i].howMuchEnemy[entry].whichRoute)
 				{
 				case whichRoute.Route1:
 					route = routesAndEnemies.route1; 
@@ -224,7 +224,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 					route = routesAndEnemies.route4;
 					break;
 				}
-				switch(howMuchWave [i].howMuchEnemy[c].whichEnemy)
+				switch(howMuchWave [i].howMuchEnemy[entry].whichEnemy)
 				{
 				case whichEnemy.Warrior:
 					enemy = routesAndEnemies.enemies[0]; 
@@ -288,7 +288,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 					break;
 				}
 
-				switch(howMuchWave [i].howMuchEnemy[c].enemyType)
+				switch(howMuchWave [i].howMuchEnemy[entry].enemyType)
 				{
 				case enemyType.Fast:
 					moveSpeed = 7;
@@ -304,20 +304,20 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 					break;
 				}
 				
-				hpAmount = howMuchWave [i].howMuchEnemy[c].howMuchHelthEnemyShouldHave;
-				howOften = howMuchWave [i].howMuchEnemy[c].howOftenEnemyShouldBeGenerated;
-				howMuchGold = howMuchWave [i].howMuchEnemy[c].howMuchGoldEnemyShouldGive;
+				hpAmount = howMuchWave [i].howMuchEnemy[entry].howMuchHelthEnemyShouldHave;
+				howOften = howMuchWave [i].howMuchEnemy[entry].howOftenEnemyShouldBeGenerated;
+				howMuchGold = howMuchWave [i].howMuchEnemy[entry].howMuchGoldEnemyShouldGive;
 				
 				// Called every frame of the wave; GenerateEnemy only spawns when its own timer has
 				// passed howOften, so the interval belongs to the entry about to spawn.
 				GenerateEnemy(howOften, enemy, route, hpAmount,counter, howMuchGold, moveSpeed );
-				// a passes the entry count only after the last entry has spawned, e.g. 3 entries
-				// give a = 4 after the third spawn.
-				if (a>howMuchEnemyInWave)
+				// spawnNumber passes the entry count only after the last entry has spawned, e.g. 3
+				// entries give spawnNumber = 4 after the third spawn.
+				if (spawnNumber>howMuchEnemyInWave)
 				{
 					i++;
-					a = 1;
-					c = 0;
+					spawnNumber = 1;
+					entry = 0;
 					timer2 = 0;
 					reset = true;
 					spawn = false;
@@ -326,8 +326,8 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 			else 
 			{
 				i++;
-				a = 1;
-				c = 0;
+				spawnNumber = 1;
+				entry = 0;
 				timer2 = 0;
 				reset = true;
 				spawn = false;
@@ -347,7 +347,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 			// i here is the wave field; the loop below declares its own local i.
 			if (i == howMuchWave.Count - 1) {
 				sumHealth.Add(obj);
-			if (a == howMuchEnemyInWave)
+			if (spawnNumber == howMuchEnemyInWave)
 				{
 					shouldSum = true;
 				}
@@ -375,8 +375,8 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 			// so turning is effectively instant.
 			nav.angularSpeed = moveSpeedX*5000;
 			
-			a++;
-			c++;
+			spawnNumber++;
+			entry++;
 			timer = 0.0f;
 
 		}
