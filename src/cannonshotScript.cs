@@ -22,7 +22,7 @@ public class cannonshotScript : MonoBehaviour {
     public Slider power;
     public Canvas canv;
     private RectTransform powerTransform;
-    private int Mask1;
+    private int cannonMask;
     public int i;
     private AudioSource source;
     public AudioClip shot;
@@ -38,7 +38,7 @@ public class cannonshotScript : MonoBehaviour {
         camera3 = GameObject.FindWithTag("terrain").GetComponent<StatesConfigure>().camera3;
         i = 0;
         // Layer 15 only; the raycast ignores every other layer when picking the clicked cannon.
-        Mask1 = (1 << 15);
+        cannonMask = (1 << 15);
         anim = GetComponentInParent<Animator>();
         source = GetComponent<AudioSource>();
     }
@@ -57,7 +57,7 @@ public class cannonshotScript : MonoBehaviour {
 
             // The hit must be this very object, so clicking another cannon on the same layer does
             // not aim this one.
-            if (Physics.Raycast(ray, out hit, infinity, Mask1) && Input.GetButtonDown("Fire1") && hit.collider.gameObject == this.gameObject)
+            if (Physics.Raycast(ray, out hit, infinity, cannonMask) && Input.GetButtonDown("Fire1") && hit.collider.gameObject == this.gameObject)
             {
                 source.PlayOneShot(move, 0.3f);
 
@@ -140,8 +140,8 @@ public class cannonshotScript : MonoBehaviour {
             // Shell damage is read from the balance settings at firing time, so later balance
             // changes reach new shells.
             float atk = bal.CanonMaxDMGPerSec;
-            selfDestroy x = clone.GetComponent<selfDestroy>();
-            x.atk = atk;
+            selfDestroy shellScript = clone.GetComponent<selfDestroy>();
+            shellScript.atk = atk;
 
             timer = 0;
             anim.SetBool("shooting", true);
