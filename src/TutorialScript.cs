@@ -763,7 +763,7 @@ public class TutorialScript : MonoBehaviour {
         }
         Congratsy.SetActive(false);
         Part9.SetActive(false);
-        GeneralGenerateEnemyScript spawn6 = GameObject.FindWithTag("SpecialAttack").GetComponent<GeneralGenerateEnemyScript>();
-        spawn6.enabled = true;
+        GeneralGenerateEnemyScript generator = GameObject.FindWithTag("SpecialAttack").GetComponent<GeneralGenerateEnemyScript>();
+        generator.enabled = true;
     }
 }
