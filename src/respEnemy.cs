@@ -63,10 +63,10 @@ public class respEnemy : MonoBehaviour
         set
         {
             healthComponent = value;
-            mouseclick2 c1 = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
-            healthComponent.CamM = c1.CamM;
-            healthComponent.CamMT = c1.CamMT;
-            healthComponent.CamA = c1.CamA;
+            mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
+            healthComponent.CamM = changer.CamM;
+            healthComponent.CamMT = changer.CamMT;
+            healthComponent.CamA = changer.CamA;
         }
     }
     private agent agent;                //AGENT COMPONENT
