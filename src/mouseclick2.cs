@@ -109,7 +109,7 @@ public class mouseclick2 : MonoBehaviour {
 						MoneyScript.g -= price;
 						source.PlayOneShot(build);
 						// The built tower joins the panels that mouseclicks, on this same object, hides on a click.
-						GetComponent<mouseclicks>().joinPanels((GameObject) Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation));
+						GetComponent<mouseclicks>().joinPanels(Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation));
 						Destroy(mark);
 						Destroy(parcel);
 						Destroy(turretghost);
@@ -161,7 +161,7 @@ public class mouseclick2 : MonoBehaviour {
 					if (MoneyScript.g >= price) {
 						MoneyScript.g -= price;
 						source.PlayOneShot(build);
-						GameObject tower = (GameObject) Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation);
+						GameObject tower = Instantiate(InstLaser, (vectorPoint + poprawka),  laserSpawnPoint.transform.rotation);
 						
 						// The camera references are handed to the new tower, which cannot hold
 						// scene references in its prefab.

@@ -135,7 +135,7 @@ public class mouseclicks : MonoBehaviour{
 						
 						// Unlike the laser path, script1 is not null-checked here, so the turret
 						// prefab must have a followPlayer child.
-						GameObject tower = (GameObject) Instantiate(InstTurret, lolo, chuj.rotation);
+						GameObject tower = Instantiate(InstTurret, lolo, chuj.rotation);
 						Instantiate(parti, lolo, chuj.rotation);
 						
 						followPlayer script1 = tower.GetComponentInChildren(typeof(followPlayer)) as followPlayer;
