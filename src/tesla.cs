@@ -29,8 +29,7 @@ public class tesla : MonoBehaviour {
             paczam = Quaternion.LookRotation(newTraj);
             GameObject inst = Instantiate(beemPrefab, transform.position, paczam);
             instanceBeemPrefabs.Add(inst);
-            float timer = 0f;
-            timers.Add(timer);
+            timers.Add(0f);
             enter = true;
         }
     }
