@@ -34,7 +34,7 @@ class			particleAcid: MonoBehaviour {
 						timer2 += Time.deltaTime;
 						// Growth lasts fps/60 seconds, adding finishSize over that time whatever the
 						// frame rate; at the defaults that is 5 seconds.
-						if (timer < fps / 60L)
+						if (timer < fps / 60)
 							col.radius += finishSize / fps * 60 * Time.deltaTime;
 						// Destroyed enemies are removed first so the damage loop below never reads
 						// a component from a dead object.
