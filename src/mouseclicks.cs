@@ -104,22 +104,22 @@ public class mouseclicks : MonoBehaviour{
 				TowerScript =  (isBuildedScript) wieza.GetComponent(typeof(isBuildedScript));
 					
 					
-				Vector3 lolo;
-				Vector3 popraw;
-				Transform chuj = wieza.transform;
-				wektorwiezy = chuj.position;
-				lolo = wektorwiezy + poprawka;
-				popraw = wektorwiezy + poprawka1;
+				Vector3 turretPos;
+				Vector3 markPos;
+				Transform spot = wieza.transform;
+				wektorwiezy = spot.position;
+				turretPos = wektorwiezy + poprawka;
+				markPos = wektorwiezy + poprawka1;
 					
 				if (boolean == false && TowerScript.isBuilded == false){
 						
-					Instantiate(instantiator,popraw,chuj.rotation);
-					Instantiate(InstTurretGhost,lolo,chuj.rotation);
+					Instantiate(instantiator,markPos,spot.rotation);
+					Instantiate(InstTurretGhost,turretPos,spot.rotation);
 					boolean = true;
 				}
 				if (boolean == false && TowerScript.isBuilded == true){
 					
-					Instantiate(instantiator1,popraw,chuj.rotation);
+					Instantiate(instantiator1,markPos,spot.rotation);
 					boolean = true;
 				}
 				if(Input.GetButtonDown("Fire1") && (TowerScript.isBuilded == false)){
@@ -135,8 +135,8 @@ public class mouseclicks : MonoBehaviour{
 						
 						// Unlike the laser path, script1 is not null-checked here, so the turret
 						// prefab must have a followPlayer child.
-						GameObject tower = Instantiate(InstTurret, lolo, chuj.rotation);
-						Instantiate(parti, lolo, chuj.rotation);
+						GameObject tower = Instantiate(InstTurret, turretPos, spot.rotation);
+						Instantiate(parti, turretPos, spot.rotation);
 						
 						followPlayer script1 = tower.GetComponentInChildren(typeof(followPlayer)) as followPlayer;
 						script1.CamM = CamM;
@@ -176,16 +176,16 @@ public class mouseclicks : MonoBehaviour{
 				// Level index 11 is the tutorial scene; clicking a tower there advances step 3
 				// once step3_1 is reached.
 				if (Application.loadedLevel == 11 ){
-					TutorialScript script = GameObject.FindWithTag("tutorial").GetComponent<TutorialScript>();
-					if (script.step3_1) {
-						script.step3_2 = true;
+					TutorialScript tutorial = GameObject.FindWithTag("tutorial").GetComponent<TutorialScript>();
+					if (tutorial.step3_1) {
+						tutorial.step3_2 = true;
 					}
 				}
 				
 				
 				// Read before the loop hides every panel, so clicking an open panel closes it and
 				// clicking a closed one opens only that panel.
-				bool boolean = component.enabled;
+				bool wasOpen = component.enabled;
 
 				// canvList and meshRendList are indexed together and must have the same length and
 				// order.
@@ -193,7 +193,7 @@ public class mouseclicks : MonoBehaviour{
 					canvList[i].enabled= false;
 					meshRendList[i].enabled = false;
 				}
-					if(!boolean){
+					if(!wasOpen){
 					 source.PlayOneShot(UpgradeCanv,0.3f);
 					 component.enabled = true;
 					 meshRend.enabled = true;}	
