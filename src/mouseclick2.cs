@@ -44,9 +44,9 @@ public class mouseclick2 : MonoBehaviour {
 	public GameObject CamA;
 	
 	public int price = 0;
-	int IgnoreMask;
+	int laserSpotMask;
 	int IgnoreMask2;
-	int layermask3;
+	int cannonSpotMask;
 	float infinity;
 	public bool visible;
 
@@ -63,8 +63,8 @@ public class mouseclick2 : MonoBehaviour {
 	
 		// Laser build spots sit on layer 14 and cannon build spots on layer 16; each raycast sees
 		// only its own layer.
-		IgnoreMask = 1 << 14;
-		layermask3 = 1<<16;
+		laserSpotMask = 1 << 14;
+		cannonSpotMask = 1<<16;
 	}
 	
 
@@ -80,7 +80,7 @@ public class mouseclick2 : MonoBehaviour {
 //--------------BUDOWA 2 TOWER------------------
 		if(script.isBuyingCannon == true) {
 			// infinity is 9999, so spots farther than that along the ray are ignored.
-			if(Physics.Raycast(pointer, out hit, infinity, layermask3)) {
+			if(Physics.Raycast(pointer, out hit, infinity, cannonSpotMask)) {
 				laserSpawnPoint = hit.collider.gameObject;
 				Transform spawnPoint = laserSpawnPoint.transform;
 				
@@ -137,7 +137,7 @@ public class mouseclick2 : MonoBehaviour {
 		
 //---------BUDOWA LASER-----------					
 		if(script.isBuying2 == true) {
-			if(Physics.Raycast(pointer, out hit, infinity, IgnoreMask)) {
+			if(Physics.Raycast(pointer, out hit, infinity, laserSpotMask)) {
 				laserSpawnPoint = hit.collider.gameObject;
 				Transform spawnPoint = laserSpawnPoint.transform;
 				
