@@ -73,8 +73,7 @@ public class minigunGreen : MonoBehaviour {
 				if(Physics.Raycast(ray,out hit,range,ignoreLayer) && timer >= speed ){
 						source.PlayOneShot(fire);
 						hitPoint = hit.point;
-						GameObject gameObject = hit.collider.gameObject;
-						this.hit(gameObject);
+						this.hit(hit.collider.gameObject);
 						timer = 0;
 						barrel.transform.Rotate(Vector3.back * Time.deltaTime * x * 25);    
 				}

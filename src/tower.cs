@@ -73,14 +73,14 @@ public class tower : MonoBehaviour {
 				Debug.DrawRay(towerX.transform.position,relativePosition,Color.green);
 				RaycastHit hit;
 				if(Physics.Raycast(ray,out hit,range,ignoreLayer)){
-					GameObject gameObject = hit.collider.gameObject;
+					GameObject hitObject = hit.collider.gameObject;
 					Vector3 hitPoint = hit.point;
 					Instantiate(explosion , hitPoint ,transform.rotation);
-					this.hit(gameObject);
+					this.hit(hitObject);
 					// The timer resets only when the ray hits something, so a miss lets the tower
 					// try again on the very next frame.
 					timer = 0;
-					dist1 = Vector3.Distance(fire1.transform.position,gameObject.transform.position);
+					dist1 = Vector3.Distance(fire1.transform.position,hitObject.transform.position);
 					// Particle lifetime grows with distance (20 units gives 2 s), so the beam
 					// reaches the target.
 					ps1.startLifetime = dist1/10; 
