@@ -35,7 +35,7 @@ public class canvScript : MonoBehaviour {
     private int flameThrowerPrice;
     private int acidPrice;
 
-    private BalanceScript script3;
+    private BalanceScript balance;
 
     // Update is called once per frame
     void Update () {
@@ -54,19 +54,19 @@ public class canvScript : MonoBehaviour {
         source = GetComponent<AudioSource>();
         script = GameObject.Find("Terrain").GetComponent<mouseclicks>();
         script2 = GameObject.Find("Terrain").GetComponent<mouseclick2>();
-        script3 = GameObject.Find("Terrain").GetComponent<BalanceScript>();
+        balance = GameObject.Find("Terrain").GetComponent<BalanceScript>();
         // Prices are copied once, so later changes to BalanceScript during play do not reach the
         // shop.
-        towerPrice = script3.towerPrice;
-        hammerPrice = script3.hammerPriceLevel1;
-        redMinigunPrice = script3.redMinigunPriceLevel1;
-        canonPrice = script3.canonPrice;
-        laserPrice = script3.laserPriceLevel1;
-        greenMinigunPrice = script3.greenMinigunPriceLevel1;
-        slowerPrice = script3.slowerPriceLevel1;
-        teslaPrice = script3.teslaPriceLevel1;
-        flameThrowerPrice = script3.flameThrowerPriceLevel1;
-        acidPrice = script3.acidPriceLevel1;
+        towerPrice = balance.towerPrice;
+        hammerPrice = balance.hammerPriceLevel1;
+        redMinigunPrice = balance.redMinigunPriceLevel1;
+        canonPrice = balance.canonPrice;
+        laserPrice = balance.laserPriceLevel1;
+        greenMinigunPrice = balance.greenMinigunPriceLevel1;
+        slowerPrice = balance.slowerPriceLevel1;
+        teslaPrice = balance.teslaPriceLevel1;
+        flameThrowerPrice = balance.flameThrowerPriceLevel1;
+        acidPrice = balance.acidPriceLevel1;
 
         isBuying = false;
         isBuying2 = false;
