@@ -3,8 +3,8 @@ using UnityEngine;
 public class isBuildedScript : MonoBehaviour {
     public bool isBuilded;
 
-    private bool step1;
-    private bool step2;
+    private bool step2_3SoundPlayed;
+    private bool step2_5SoundPlayed;
     // Use this for initialization
     void Start () {
         isBuilded = false;
@@ -23,10 +23,10 @@ public class isBuildedScript : MonoBehaviour {
                 {
                     // The done sound plays once per object, but the step flag is set again on
                     // every frame.
-                    if (step1 == false)
+                    if (step2_3SoundPlayed == false)
                     {
                         script.source.PlayOneShot(script.done);
-                        step1 = true;
+                        step2_3SoundPlayed = true;
                     }
                     script.step2_3 = true;
                 }
@@ -36,10 +36,10 @@ public class isBuildedScript : MonoBehaviour {
                 TutorialScript script = GameObject.FindWithTag("tutorial").GetComponent<TutorialScript>();
                 if (script != null)
                 {
-                    if (step2 == false)
+                    if (step2_5SoundPlayed == false)
                     {
                         script.source.PlayOneShot(script.done);
-                        step2 = true;
+                        step2_5SoundPlayed = true;
                     }
                     script.step2_5 = true;
                 }
