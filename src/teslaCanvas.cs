@@ -10,7 +10,7 @@ public class teslaCanvas : MonoBehaviour {
     public GameObject level1, level2, level3, sphereMain;
     public Text button;
     private SphereCollider Sphere;
-    private tesla dmg;
+    private tesla teslaScript;
     public Image light1, light2, light3, light4, light5, light6, light7, light8, light9;
     public Color lightA;
     /// <summary>
@@ -27,14 +27,14 @@ public class teslaCanvas : MonoBehaviour {
         source = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>();
         lightA = light1.color;
         Sphere = sphereMain.GetComponent<SphereCollider>();
-        dmg = sphereMain.GetComponent<tesla>();
+        teslaScript = sphereMain.GetComponent<tesla>();
         balance = GameObject.Find("Terrain").GetComponent<BalanceScript>();
 
         level1.SetActive(true);
         level2.SetActive(false);
         level3.SetActive(false);
         price = balance.teslaPriceLevel1;
-        dmg.dmg = balance.teslaDMGPerSecLevel1;
+        teslaScript.dmg = balance.teslaDMGPerSecLevel1;
         // Marker scale is twice the radius: radius 6 gives scale 12.
         Sphere.radius = 6f;
         button.text = "-" + price.ToString();
@@ -58,7 +58,7 @@ public class teslaCanvas : MonoBehaviour {
             // Price after max is never charged, since level 9 stops further buys.
             price = balance.teslaPriceLevel9;
             Sphere.radius = 14f;
-            dmg.dmg = balance.teslaDMGPerSecLevel9;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel9;
             button.text = "Max";
             light9.color = lightA;
             source.PlayOneShot(buy);
@@ -70,7 +70,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel8;
             Sphere.radius = 13f;
-            dmg.dmg = balance.teslaDMGPerSecLevel8;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel8;
             button.text = "-" + price.ToString();
             light8.color = lightA;
             source.PlayOneShot(buy);
@@ -86,7 +86,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel7;
             Sphere.radius = 12f;
-            dmg.dmg = balance.teslaDMGPerSecLevel7;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel7;
             button.text = "-" + price.ToString();
             light7.color = lightA;
             source.PlayOneShot(buy);
@@ -98,7 +98,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel6;
             Sphere.radius = 11f;
-            dmg.dmg = balance.teslaDMGPerSecLevel6;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel6;
             button.text = "-" + price.ToString();
             light6.color = lightA;
             source.PlayOneShot(buy);
@@ -110,7 +110,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel5;
             Sphere.radius = 10f;
-            dmg.dmg = balance.teslaDMGPerSecLevel5;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel5;
             button.text = "-" + price.ToString();
             light5.color = lightA;
             source.PlayOneShot(buy);
@@ -125,7 +125,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel4;
             Sphere.radius = 9f;
-            dmg.dmg = balance.teslaDMGPerSecLevel4;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel4;
             button.text = "-" + price.ToString();
             light4.color = lightA;
             source.PlayOneShot(buy);
@@ -137,7 +137,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel3;
             Sphere.radius = 8f;
-            dmg.dmg = balance.teslaDMGPerSecLevel3;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel3;
             button.text = "-" + price.ToString();
             light3.color = lightA;
             source.PlayOneShot(buy);
@@ -149,7 +149,7 @@ public class teslaCanvas : MonoBehaviour {
             buyLevel++;
             price = balance.teslaPriceLevel2;
             Sphere.radius = 7f;
-            dmg.dmg = balance.teslaDMGPerSecLevel2;
+            teslaScript.dmg = balance.teslaDMGPerSecLevel2;
             button.text = "-" + price.ToString();
             light2.color = lightA;
             source.PlayOneShot(buy);
