@@ -22,7 +22,7 @@ public class transformTurret : MonoBehaviour {
 	bool isUp;
 	Vector3 pos1;
 	Vector3 pos2;
-	SphereCollider radius;
+	SphereCollider rangeCollider;
 	public List<GameObject> enemies = new List<GameObject>();
     public AudioSource source;
     public AudioClip clip;
@@ -46,27 +46,27 @@ public class transformTurret : MonoBehaviour {
 			isUp = true;
 		}else{
 			if(Turret.transform.position == pos2){
-				radius = GetComponent<SphereCollider>();
+				rangeCollider = GetComponent<SphereCollider>();
 				// The effect prefab is picked by the trigger radius, so it only matches when the
 				// radius is a whole number from 6 to 14; any other radius spawns no effect but
 				// still deals damage.
-				if(radius.radius == 6){
+				if(rangeCollider.radius == 6){
 					Instantiate(hitPrefab1 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab1.transform.rotation);
-				}else if(radius.radius == 7){
+				}else if(rangeCollider.radius == 7){
 					Instantiate(hitPrefab2 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab2.transform.rotation);
-				}else if(radius.radius == 8){
+				}else if(rangeCollider.radius == 8){
 					Instantiate(hitPrefab3 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab3.transform.rotation);
-				}else if(radius.radius == 9){
+				}else if(rangeCollider.radius == 9){
 					Instantiate(hitPrefab4 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab4.transform.rotation);
-				}else if(radius.radius == 10){
+				}else if(rangeCollider.radius == 10){
 					Instantiate(hitPrefab5 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab5.transform.rotation);
-				}else if(radius.radius == 11){
+				}else if(rangeCollider.radius == 11){
 					Instantiate(hitPrefab6 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab6.transform.rotation);
-				}else if(radius.radius == 12){
+				}else if(rangeCollider.radius == 12){
 					Instantiate(hitPrefab7 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab7.transform.rotation);
-				}else if(radius.radius == 13){
+				}else if(rangeCollider.radius == 13){
 					Instantiate(hitPrefab8 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab8.transform.rotation);
-				}else if(radius.radius == 14){
+				}else if(rangeCollider.radius == 14){
 					Instantiate(hitPrefab9 , transform.position +new Vector3(0, 0.1f, 0) , hitPrefab9.transform.rotation);
 				}
 				for(int i=enemies.Count-1;i >= 0;i--){
