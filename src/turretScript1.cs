@@ -11,15 +11,15 @@ public class turretScript1 : MonoBehaviour {
 	public List<GameObject> enemiesList;
 	
 	/// <summary>
-	/// i counts enter and exit events separately from the list, so enemies that die inside the
-	/// range still count in i until they leave it.
+	/// insideCount counts enter and exit events separately from the list, so enemies that die
+	/// inside the range still count in insideCount until they leave it.
 	/// </summary>
-	int i;
+	int insideCount;
 	
 	public bool isEmpty;
 	
 	void Start() {
-		i = 0;
+		insideCount = 0;
 		turret = GetComponent<Transform>();
 	}
 	
@@ -42,20 +42,20 @@ public class turretScript1 : MonoBehaviour {
 /// </summary>
 void OnTriggerEnter(Collider other) {
 	    if (other.tag == "enemy") {
-	    	i++;
+	    	insideCount++;
 	    	enemiesList.Add(other.gameObject);
 	    }
 	}
 	
 	 void OnTriggerExit(Collider other) {
 	    if (other.tag == "enemy") {
-	    	i--;
+	    	insideCount--;
 	    	
 	    	enemiesList.Remove(other.gameObject);
 	    }
 	}
 void checker(){
-	if(i==0){
+	if(insideCount==0){
 		isEmpty=true;
 	}
 	else{
