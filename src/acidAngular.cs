@@ -62,12 +62,12 @@ public class acidAngular : MonoBehaviour {
             if (timer > attackSpeed)
             {
                 source.PlayOneShot(clip);
-                GameObject i = Instantiate(acidBall, generator.transform.position, this.transform.rotation);
-                acidBall ab = i.GetComponent<acidBall>();
+                GameObject ball = Instantiate(acidBall, generator.transform.position, this.transform.rotation);
+                acidBall ab = ball.GetComponent<acidBall>();
                 ab.DMG = DMG;
                 // Impulse force speed on the ball gives launch velocity speed only if its
                 // Rigidbody mass is 1.
-                i.GetComponent<Rigidbody>().AddForce(generator.transform.forward*speed, ForceMode.Impulse);
+                ball.GetComponent<Rigidbody>().AddForce(generator.transform.forward*speed, ForceMode.Impulse);
                 timer = 0f;
             }
         }

@@ -20,8 +20,8 @@ public class acidBall : MonoBehaviour {
         {
             // Pool is placed at height 0.1 under the contact point, so it sits on flat ground at y
             // 0 whatever was struck.
-            GameObject f = Instantiate(acid, new Vector3(contact.point.x, 0.1f, contact.point.z), upupup);
-            particleAcid pa = f.GetComponentInChildren<particleAcid>();
+            GameObject pool = Instantiate(acid, new Vector3(contact.point.x, 0.1f, contact.point.z), upupup);
+            particleAcid pa = pool.GetComponentInChildren<particleAcid>();
             pa.dmg = DMG;
             Rigidbody rb = other.gameObject.GetComponent<Rigidbody>();
             if (rb != null)
