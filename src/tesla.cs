@@ -104,8 +104,8 @@ public class tesla : MonoBehaviour {
                 {
                     instanceBeemPrefabs[i].transform.LookAt(enemies[i].transform.position);
                     timers[i] += Time.deltaTime;
-                    Vector3 dist = enemies[i].transform.position - transform.position;
-                    Ray ray = new Ray(transform.position, dist);
+                    Vector3 direction = enemies[i].transform.position - transform.position;
+                    Ray ray = new Ray(transform.position, direction);
                     RaycastHit Hit;
                     // The ray strikes the first collider in the mask, which may not be enemies[i];
                     // damage goes to whatever was struck.
