@@ -42,7 +42,7 @@ public class mainTowerCanvas : MonoBehaviour {
 		// Start depends on objects tagged "terrain" and "gold" and on objects named "Terrain" and
 		// "LanguageScript" being in the scene. A missing one makes the lookup or GetComponent
 		// result null, and the next member access throws.
-		state = (StatesConfigure)GameObject.FindWithTag("terrain").GetComponent<StatesConfigure>();
+		state = GameObject.FindWithTag("terrain").GetComponent<StatesConfigure>();
 
 		// The heat bar is shown only while the minigun is selected, and the machine gun is the
 		// starting weapon.
