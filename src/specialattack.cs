@@ -127,10 +127,10 @@ public class specialattack : MonoBehaviour
 	public List<Image> Colors = new List<Image>();
 	#endregion 
 	/// <summary>
-	/// i counts rocket shots within a salvo. c counts bombers launched in the current wave. d
-	/// counts fireballs launched since the last fireball recharge.
+	/// i counts rocket shots within a salvo. bombersLaunched counts bombers launched in the current wave.
+	/// fireballsLaunched counts fireballs launched since the last fireball recharge.
 	/// </summary>
-	private int i = 0, c = 0, d = 0;
+	private int i = 0, bombersLaunched = 0, fireballsLaunched = 0;
 	private RaycastHit hitInfo = new RaycastHit();
 	private bool isInHand1 = false;
 	private bool isInHand2 = false;
@@ -146,11 +146,11 @@ public class specialattack : MonoBehaviour
 	/// </summary>
 	private int ignoreLayer = 1 << 19;
 	/// <summary>
-	/// r is the rocket tier (1, 2 or 3) and l is the cannon tier. a is the 1-based index of the
+	/// rocketTier (1, 2 or 3) and canonTier are the rocket and cannon tiers. a is the 1-based index of the
 	/// next cannon shot, from 1 to 16.
 	/// </summary>
-	private int r = 1;
-	private int l = 1;
+	private int rocketTier = 1;
+	private int canonTier = 1;
 	private int a = 1;
 	public List<GameObject> fireCanonBall = new List<GameObject>();
 	public float rotationSpeed = 54.0f;
@@ -418,9 +418,9 @@ public class specialattack : MonoBehaviour
 			buttonFireball.fillAmount = buttonFireball.fillAmount + Time.deltaTime / 40;
 			if (fireballTimer >= 40)
 			{
-				// Resetting d here means the next fireball use counts its launches from zero
+				// Resetting fireballsLaunched here means the next fireball use counts its launches from zero
 				// again.
-				d = 0;
+				fireballsLaunched = 0;
 				canUse1 = true;
 				Colors[4].color = ColorBasic;
 				fireballTimer = 0.0f;
@@ -483,7 +483,7 @@ public class specialattack : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays one rocket salvo across several steps, choosing the pattern by launcher tier r. Each
+	/// Plays one rocket salvo across several steps, choosing the pattern by rocketTier. Each
 	/// shot turns the active tower toward its target and gives the rocket the current rocket
 	/// damage. The salvo ends by resetting i and timer and clearing shoot1.
 	/// </summary>
@@ -491,7 +491,7 @@ public class specialattack : MonoBehaviour
 	{
 		// Tier 1 fires 4 rockets from fire11 at targets 0 to 3, one every 0.5 s, so about 2 s in
 		// all.
-		if (r == 1)
+		if (rocketTier == 1)
 		{
 			timer += Time.deltaTime;
 			#region 1
@@ -538,7 +538,7 @@ public class specialattack : MonoBehaviour
 			}
 			#endregion
 		}
-		else if (r == 2)
+		else if (rocketTier == 2)
 		{
 			// Tier 2 fires 8 rockets in pairs. The first of each pair goes from fire21 at 0.4 s
 			// and the second from fire22 at 0.5 s; timer resets only after the second. Pairs aim
@@ -631,7 +631,7 @@ public class specialattack : MonoBehaviour
 			}
 			#endregion
 		}
-		else if (r == 3)
+		else if (rocketTier == 3)
 		{
 			// Tier 3 fires 16 rockets in groups of four from fire31 to fire34, at 0.4, 0.5, 0.6
 			// and 0.7 s on one running timer. The timer resets after each fourth shot. For
@@ -821,7 +821,7 @@ public class specialattack : MonoBehaviour
 				health hp = entity.GetComponent<health>();
 				if (entity != null && hp.life > 0)
 				{
-					d++;
+					fireballsLaunched++;
 					GameObject fireball = Instantiate(fireballPrefab, fire34.transform.position + new Vector3(30, 50, 40), fire34.transform.rotation) as GameObject;
 					fireballDrive fireballdrive = fireball.GetComponent<fireballDrive>();
 					fireballdrive.enemy = entity;
@@ -831,7 +831,7 @@ public class specialattack : MonoBehaviour
 			}
 			// The charge is spent only when at least one fireball was launched. With no live
 			// enemies the button stays ready.
-			if (d != 0)
+			if (fireballsLaunched != 0)
 			{
 				canUse1 = false;
 				Colors[4].color = ColorDark;
@@ -854,13 +854,13 @@ public class specialattack : MonoBehaviour
 	}
 	/// <summary>
 	/// Plays the cannon's 16 shots, one muzzle per shot, with a sound for each. The interval
-	/// depends on tier l. The count a restarts at 1 and shoot3 clears after shot 16.
+	/// depends on canonTier. The count a restarts at 1 and shoot3 clears after shot 16.
 	/// </summary>
 	private void fireFakeCanonBalls()
 	{
 		// Tier 1 fires the first shot at 0.25 s and the rest every 0.2 s, cycling muzzles 0 to 3
 		// four times. That is about 3.25 s.
-		if (l == 1)
+		if (canonTier == 1)
 		{
 			timer2 += Time.deltaTime;
 			#region 1
@@ -979,7 +979,7 @@ public class specialattack : MonoBehaviour
 			}
 			#endregion
 		}
-		else if (l == 2)
+		else if (canonTier == 2)
 		{
 			// Tier 2 fires every 0.15 s, cycling muzzles 4 to 7 four times. That is about 2.4 s.
 			timer2 += Time.deltaTime;
@@ -1099,7 +1099,7 @@ public class specialattack : MonoBehaviour
 			}
 			#endregion
 		}
-		else if (l == 3)
+		else if (canonTier == 3)
 		{
 			// Tier 3 fires every 0.1 s, cycling muzzles 8 to 15 twice. That is about 1.6 s.
 			// fireCanonBall needs at least 16 entries.
@@ -1241,9 +1241,9 @@ public class specialattack : MonoBehaviour
 	/// </summary>
 	private void generateBomber()
 	{
-		// c is 0 only before the first bomber of a wave, so the button is emptied once per wave
+		// bombersLaunched is 0 only before the first bomber of a wave, so the button is emptied once per wave
 		// rather than once per bomber.
-		if (c == 0)
+		if (bombersLaunched == 0)
 		{
 			Colors[7].color = ColorDark;
 			canUse4 = false;
@@ -1252,16 +1252,16 @@ public class specialattack : MonoBehaviour
 		timer3 += Time.deltaTime;
 		if (timer3 >= 1f)
 		{
-			c++;
+			bombersLaunched++;
             GameObject bomber1 = Instantiate(bomber, bomberGeneratorPartivcle.transform.position, bomber.transform.rotation) as GameObject;
             bombersOnMap.Add(bomber1);
 			bomberAgent bombeagent = bomber1.GetComponent<bomberAgent>();
 			bombeagent.damage = damageBomber;
 			timer3 = 0.0f;
 
-			if (c == howMuchBomber)
+			if (bombersLaunched == howMuchBomber)
 			{
-				c = 0;
+				bombersLaunched = 0;
 				timer3 = 0.0f;
 				shoot4 = false;
 			}
@@ -1548,7 +1548,7 @@ public class specialattack : MonoBehaviour
 	}
 	/// <summary>
 	/// Buys the next rocket level, but only after the fireball has been unlocked. Levels 4 and 7
-	/// move r to tiers 2 and 3, which changes the salvo pattern from 4 to 8 to 16 rockets.
+	/// move rocketTier to tiers 2 and 3, which changes the salvo pattern from 4 to 8 to 16 rockets.
 	/// </summary>
 	public void BuyRockets()
 	{
@@ -1593,7 +1593,7 @@ public class specialattack : MonoBehaviour
 				lvl2.text = "///////";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
-				r = 3;
+				rocketTier = 3;
 			}
 			else if (RocketLaucherI == 5 && golds.g >= priceRocketLaucher)
 			{
@@ -1627,7 +1627,7 @@ public class specialattack : MonoBehaviour
 				lvl2.text = "////";
 				price2.text = "-" + priceRocketLaucher.ToString();
 				source2.PlayOneShot(buyClip);
-				r = 2;
+				rocketTier = 2;
 			}
 			else if (RocketLaucherI == 2 && golds.g >= priceRocketLaucher)
 			{
@@ -1662,7 +1662,7 @@ public class specialattack : MonoBehaviour
 				canUse2 = true;
 				lvl2.text = "/";
 				price2.text = "-" + priceRocketLaucher.ToString();
-				r = 1;
+				rocketTier = 1;
 				canRocketTimerWork = true;
 				source2.PlayOneShot(buyClip);
 			}
@@ -1670,7 +1670,7 @@ public class specialattack : MonoBehaviour
 	}
 	/// <summary>
 	/// Buys the next cannon level, but only after the fireball has been unlocked. Levels 4 and 7
-	/// move l to tiers 2 and 3, which shortens the shot interval and switches to other muzzles.
+	/// move canonTier to tiers 2 and 3, which shortens the shot interval and switches to other muzzles.
 	/// </summary>
 	public void BuyCanon()
 	{
@@ -1714,7 +1714,7 @@ public class specialattack : MonoBehaviour
 				lvl3.text = "///////";
 				price3.text = "-" + priceCanon.ToString();
 				source2.PlayOneShot(buyClip);
-				l = 3;
+				canonTier = 3;
 			}
 			else if (CanonI == 5 && golds.g >= priceCanon)
 			{
@@ -1748,7 +1748,7 @@ public class specialattack : MonoBehaviour
 				lvl3.text = "////";
 				price3.text = "-" + priceCanon.ToString();
 				source2.PlayOneShot(buyClip);
-				l = 2;
+				canonTier = 2;
 			}
 			else if (CanonI == 2 && golds.g >= priceCanon)
 			{
@@ -1783,7 +1783,7 @@ public class specialattack : MonoBehaviour
 				canUse3 = true;
 				lvl3.text = "/";
 				price3.text = "-" + priceCanon.ToString();
-				l = 1;
+				canonTier = 1;
 				canCanonTimerWork = true;
 				source2.PlayOneShot(buyClip);
 			}
