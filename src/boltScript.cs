@@ -4,7 +4,7 @@ public class boltScript : MonoBehaviour {
 
 	public AudioClip gotShot;
 	public float dmg;
-	private float i;
+	private float lifeAfterHit;
 	private bool zniwa;		
 	private int blessLVL;		
 
@@ -40,9 +40,9 @@ public class boltScript : MonoBehaviour {
 
 			if (_HP != null && _xp != null ) {
 				Debug.Log(dmg.ToString());
-				i = _HP.life - dmg;
+				lifeAfterHit = _HP.life - dmg;
 	
-				if (i<=0 && _HP.life >= 0) {
+				if (lifeAfterHit<=0 && _HP.life >= 0) {
 					Destroy (this.gameObject);
 				}
 				_HP.life-=dmg;
