@@ -6,17 +6,17 @@ public class EventMainTowerScript : MonoBehaviour
     public GameObject laser;
     public GameObject minigun;
     public GameObject machinegun;
-    HUDScript h;
+    HUDScript hud;
 	// Use this for initialization
 	void Start () {
-        h = GameObject.Find("HudMain").GetComponent<HUDScript>();
+        hud = GameObject.Find("HudMain").GetComponent<HUDScript>();
     }
 	
 	// Update is called once per frame
 	void Update () {
         // All three turret weapons are blocked while the HUD's MainTurretPanel is active and
         // allowed otherwise, reapplied on every frame.
-        if(!h.MainTurretPanel.active){
+        if(!hud.MainTurretPanel.active){
         
         laser l = this.laser.GetComponent<laser>();
         minigun m= this.minigun.GetComponent<minigun>();
