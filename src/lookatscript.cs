@@ -5,15 +5,15 @@ using UnityEngine;
 /// Inspector.
 /// </summary>
 public class lookatscript : MonoBehaviour {
-	private RectTransform position;
+	private RectTransform rectTransform;
 	public Camera mainCamera;
 	// Use this for initialization
 	void Start () {
-		position = GetComponent<RectTransform> ();
+		rectTransform = GetComponent<RectTransform> ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		position.LookAt (mainCamera.transform.position);
+		rectTransform.LookAt (mainCamera.transform.position);
 	}
 }
