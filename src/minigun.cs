@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class minigun : MonoBehaviour {
     private float timer;
-    private float x;
+    private float spinSpeed;
     public GameObject fire1, fire2, explosion, hit2;
     [HideInInspector] public List<GameObject> shoot = new List<GameObject>();
     [HideInInspector] public List<GameObject> smoke = new List<GameObject>();
@@ -75,13 +75,13 @@ public class minigun : MonoBehaviour {
         {
             // Spin-up grows by 0.5 per frame, so full speed (30) takes 60 frames and depends on
             // frame rate rather than time.
-            x += 0.5f;
-            fire1.transform.Rotate(Vector3.back * Time.deltaTime * x * 50);
-            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * x * 50);
+            spinSpeed += 0.5f;
+            fire1.transform.Rotate(Vector3.back * Time.deltaTime * spinSpeed * 50);
+            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * spinSpeed * 50);
             // Shots are only possible once the barrels reach full spin.
-            if (x >= 30)
+            if (spinSpeed >= 30)
             {
-                x = 30;
+                spinSpeed = 30;
                 foreach (GameObject go in shoot)
                 {
                     ParticleSystem ps = go.GetComponent<ParticleSystem>();
@@ -143,12 +143,12 @@ public class minigun : MonoBehaviour {
         }
         else if (Input.GetMouseButton(1) && !canShoot)
         {
-            x += 0.5f;
-            fire1.transform.Rotate(Vector3.back * Time.deltaTime * x * 50);
-            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * x * 50);
-            if (x >= 30)
+            spinSpeed += 0.5f;
+            fire1.transform.Rotate(Vector3.back * Time.deltaTime * spinSpeed * 50);
+            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * spinSpeed * 50);
+            if (spinSpeed >= 30)
             {
-                x = 30;
+                spinSpeed = 30;
             }
             foreach (GameObject go in shoot)
             {
@@ -160,10 +160,10 @@ public class minigun : MonoBehaviour {
         else
         {
             // Released: barrels spin down by 0.5 per frame to a stop while heat drains.
-            x -= 0.5f;
-            if (x <= 0) x = 0;
-            fire1.transform.Rotate(Vector3.back * Time.deltaTime * x * 50);
-            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * x * 50);
+            spinSpeed -= 0.5f;
+            if (spinSpeed <= 0) spinSpeed = 0;
+            fire1.transform.Rotate(Vector3.back * Time.deltaTime * spinSpeed * 50);
+            fire2.transform.Rotate(Vector3.forward * Time.deltaTime * spinSpeed * 50);
             foreach (GameObject go in shoot)
             {
                 ParticleSystem ps = go.GetComponent<ParticleSystem>();
