@@ -16,15 +16,15 @@ public class RTSCamera : MonoBehaviour {
 	
 	
 	//right
-	float i ;
+	float rightClickTimer ;
 	//left
-	float y ;
+	float leftClickTimer ;
 	//down
-	float d ;
+	float downClickTimer ;
 	//fon
-	float n ;
+	float upClickTimer ;
 	//scroll
-	float x ;
+	float zoomClickCount ;
 	//sounds
 	private AudioSource source;
 	public AudioClip click;
@@ -56,10 +56,10 @@ public class RTSCamera : MonoBehaviour {
 			{
 				// A click plays at most every 0.12 s while panning, and the counter resets once
 				// panning stops.
-				n += Time.deltaTime; //sound counter
-				if(n > 0.12f)
+				upClickTimer += Time.deltaTime; //sound counter
+				if(upClickTimer > 0.12f)
 				{ 
-					n = 0; 
+					upClickTimer = 0; 
 					// In corners the vertical click is skipped, leaving the sideways click to
 					// play.
 					if (Input.mousePosition.x <= Screen.width * 0.99f) { //cannot overflow sound
@@ -69,18 +69,18 @@ public class RTSCamera : MonoBehaviour {
 				}
 				this.transform.Translate(Vector3.forward * Time.deltaTime * (ScrollSpeed),Space.World);//move
 			}
-			else{n = 0 ;} //if is out - cannot overflow sound
+			else{upClickTimer = 0 ;} //if is out - cannot overflow sound
 		}
-		else{n = 0 ;}
+		else{upClickTimer = 0 ;}
 		//same vice versa is for each direction
 		if (Input.mousePosition.y <= Screen.height * 0.01f)
 		{
 			if(position.z >= maxDown + (maxHeight - this.transform.position.y))
 			{
-				d += Time.deltaTime;
-				if(d > 0.12f)
+				downClickTimer += Time.deltaTime;
+				if(downClickTimer > 0.12f)
 				{ 
-					d = 0; 
+					downClickTimer = 0; 
 					if (Input.mousePosition.x <= Screen.width * 0.99f) { 
 						if (Input.mousePosition.x >= Screen.width * 0.01f) {
 							source.PlayOneShot (click,0.3f);}
@@ -88,47 +88,47 @@ public class RTSCamera : MonoBehaviour {
 				}
 				this.transform.Translate(Vector3.back * Time.deltaTime * (ScrollSpeed),Space.World);
 			}
-			else{d = 0 ;}
+			else{downClickTimer = 0 ;}
 		}
-		else{d = 0 ;}
+		else{downClickTimer = 0 ;}
 		// Sideways panning is in local space while forward and back are in world space.
 		if (Input.mousePosition.x >= Screen.width * 0.99f && position.x <= maxRight )
 		{
-			i +=  Time.deltaTime;
-			if(i > 0.12f) 
+			rightClickTimer +=  Time.deltaTime;
+			if(rightClickTimer > 0.12f) 
 			{ 
-				i = 0 ; 
+				rightClickTimer = 0 ; 
 				source.PlayOneShot (click,0.3f);
 			}
 			this.transform.Translate(Vector3.right * Time.deltaTime * (ScrollSpeed),Space.Self);
 		} 
-		else{i = 0;}
+		else{rightClickTimer = 0;}
 		if (Input.mousePosition.x <= Screen.width * 0.01 && position.x >= maxLeft)
-		{y +=  Time.deltaTime;
-			if(y > 0.12f) 
+		{leftClickTimer +=  Time.deltaTime;
+			if(leftClickTimer > 0.12f) 
 			{ 
-				y = 0 ; 
+				leftClickTimer = 0 ; 
 				source.PlayOneShot (click,0.3f);
 			}
 			this.transform.Translate(Vector3.left * Time.deltaTime * (ScrollSpeed),Space.Self);
 		} 
-		else{ y = 0;} 
+		else{ leftClickTimer = 0;} 
 		//scroll zoom & sound
 		if (Input.GetAxis("Mouse ScrollWheel") < 0 && position.y <= maxHeight && canScroll)
 			{
-				x ++;
+				zoomClickCount ++;
 			// Clicks on every sixth zoom frame.
-			if(x >= 6) {
+			if(zoomClickCount >= 6) {
 				source.PlayOneShot (click,0.3f);
-				x = 0 ;
+				zoomClickCount = 0 ;
 				}
 			this.transform.Translate(Vector3.back * Time.deltaTime * (ScrollSpeed),Space.Self);
 			}
 		if (Input.GetAxis("Mouse ScrollWheel") > 0 && position.y >= minHeight && canScroll)
-		{x ++;
-			if(x >= 6)  {
+		{zoomClickCount ++;
+			if(zoomClickCount >= 6)  {
 				source.PlayOneShot (click,0.3f);
-				x = 0;
+				zoomClickCount = 0;
 			}
 			this.transform.Translate(Vector3.forward * Time.deltaTime * (ScrollSpeed),Space.Self);
 		}

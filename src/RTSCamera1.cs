@@ -5,11 +5,11 @@ public class RTSCamera1 : MonoBehaviour
     public float ScrollSpeed;
     private AudioSource source;
     public AudioClip click;
-    float i;
-    float n;
-    float y;
-    float d;
-    float x;
+    float rightClickTimer;
+    float upClickTimer;
+    float leftClickTimer;
+    float downClickTimer;
+    float zoomClickCount;
     private Transform mainCamera;
     private Vector3 position;
     public bool canScroll;
@@ -39,49 +39,49 @@ public class RTSCamera1 : MonoBehaviour
             {
                 // A click plays every 0.12 s of movement; the timer resets whenever movement
                 // stops.
-                i += Time.deltaTime;
-                if (i > 0.12f)
+                rightClickTimer += Time.deltaTime;
+                if (rightClickTimer > 0.12f)
                 {
-                    i = 0f;
+                    rightClickTimer = 0f;
                     source.PlayOneShot(click,0.3f);
                 }
                 transform.Translate(Vector3.right * Time.deltaTime * ScrollSpeed, Space.Self);
             }
             else
-                i = 0f;
+                rightClickTimer = 0f;
         }
         else
-            i = 0f;
+            rightClickTimer = 0f;
         if (Input.mousePosition.x <= Screen.width * 0.01)
         {
             // The left limit is local x = -60.
             if (transform.localPosition.x >= -60)
             {
-                y += Time.deltaTime;
-                if (y > 0.12f)
+                leftClickTimer += Time.deltaTime;
+                if (leftClickTimer > 0.12f)
                 {
-                    y = 0f;
+                    leftClickTimer = 0f;
                     source.PlayOneShot(click, 0.3f);
                 }
                 transform.Translate(Vector3.left * Time.deltaTime * ScrollSpeed, Space.Self);
             }
             else
-                y = 0f;
+                leftClickTimer = 0f;
         }
         else
-            y = 0f;
+            leftClickTimer = 0f;
 
         if (Input.GetAxis("Mouse ScrollWheel") < 0 && canScroll) // back
         {
             if (transform.localPosition.z >= -1)
             {
-                // x counts frames, not time. Both zoom directions share it and it is never reset,
+                // zoomClickCount counts frames, not time. Both zoom directions share it and it is never reset,
                 // so a click plays every 6 frames of wheel input.
-                x++;
-                if (x >= 6)
+                zoomClickCount++;
+                if (zoomClickCount >= 6)
                 {
                     source.PlayOneShot(click, 0.3f);
-                    x = 0;
+                    zoomClickCount = 0;
                 }
                 transform.Translate(Vector3.back * Time.deltaTime * ScrollSpeed, Space.Self);
             }
@@ -90,11 +90,11 @@ public class RTSCamera1 : MonoBehaviour
         {
             if (transform.localPosition.z <= 20)
             {
-                x++;
-                if (x >= 6)
+                zoomClickCount++;
+                if (zoomClickCount >= 6)
                 {
                     source.PlayOneShot(click, 0.3f);
-                    x = 0;
+                    zoomClickCount = 0;
                 }
                 transform.Translate(Vector3.forward * Time.deltaTime * ScrollSpeed, Space.Self);
             }
