@@ -25,7 +25,7 @@ public class StatesConfigure : MonoBehaviour {
     public GameObject[] turrets;
     public Transform transform2;
     public Transform transform1;
-    private bool transformBool;
+    private bool heroMovedToTurret;
 	// Use this for initialization
 	void Start () {
         source = GetComponent<AudioSource>();
@@ -147,25 +147,25 @@ public class StatesConfigure : MonoBehaviour {
             Cursor.visible = true;
             // Leaving the turret for the overview also frees the hero, as in state 1.
             archerMiniController.InTower = false;
-            if(transformBool)
+            if(heroMovedToTurret)
             {
                 archerMiniController.transform.position = transform1.position;
                 archerMiniController.GetComponent<NavMeshAgent>().enabled = true;
-                transformBool = false;
+                heroMovedToTurret = false;
             }
         }
         if (state == 1)
         {
             archerMiniController.enabled = true;
             archerMiniController.InTower = false;
-            // transformBool is set only while manning the turret, so the hero is moved back to
+            // heroMovedToTurret is set only while manning the turret, so the hero is moved back to
             // transform1 and its NavMeshAgent re-enabled once, on the first frame after leaving
             // state 2.
-            if(transformBool)
+            if(heroMovedToTurret)
             {
                 archerMiniController.transform.position = transform1.position;
                 archerMiniController.GetComponent<NavMeshAgent>().enabled = true;
-                transformBool = false;
+                heroMovedToTurret = false;
             }
            
             Cursor.SetCursor(deafultCursor, Vector2.zero, CursorMode.Auto);
@@ -209,7 +209,7 @@ public class StatesConfigure : MonoBehaviour {
             archerMiniController.GetComponent<NavMeshAgent>().enabled = false;
             archerMiniController.transform.position = transform2.position;
             // Marks that the hero must be returned to transform1 on the next switch to state 1.
-            transformBool = true;
+            heroMovedToTurret = true;
             hud3.enabled = true;
             mainTurret.SetActive(true);
             camera2.SetActive(false);
