@@ -20,8 +20,8 @@ public class changer3 : MonoBehaviour {
     {
         if (other.tag == "Player")
         {
-            archerVer1 buildInTower = other.gameObject.GetComponent<archerVer1>();
-            buildInTower.AtTower = true;
+            archerVer1 archer = other.gameObject.GetComponent<archerVer1>();
+            archer.AtTower = true;
         }
     }
 
@@ -32,10 +32,10 @@ public class changer3 : MonoBehaviour {
     {
         if (other.tag == "Player")
         {
-            archerVer1 buildInTower = other.gameObject.GetComponent<archerVer1>();
-            if (buildInTower.InTower == false)
+            archerVer1 archer = other.gameObject.GetComponent<archerVer1>();
+            if (archer.InTower == false)
             {
-                buildInTower.AtTower = false;
+                archer.AtTower = false;
             }
         }
     }
