@@ -342,7 +342,7 @@ public class GeneralGenerateEnemyScript : MonoBehaviour {
 		// its interval.
 		if (timer >= howOftenX)
 		{
-			GameObject obj = (GameObject)Instantiate(enemyX, routeX[0].transform.position, routeX[0].transform.rotation);
+			GameObject obj = Instantiate(enemyX, routeX[0].transform.position, routeX[0].transform.rotation);
 
 			// i here is the wave field; the loop below declares its own local i.
 			if (i == howMuchWave.Count - 1) {

@@ -127,7 +127,7 @@ public class agent : MonoBehaviour {
 	}
 	public void crossBow () {
 		if (bolt != null && shootPoint != null) {
-			GameObject clone = (GameObject)Instantiate (bolt, shootPoint.transform.position, transform.rotation);
+			GameObject clone = Instantiate (bolt, shootPoint.transform.position, transform.rotation);
 			boltDriveScript script = clone.GetComponent<boltDriveScript> ();
 			script.dmg = dmg;
 		}
@@ -149,7 +149,7 @@ public class agent : MonoBehaviour {
         // toward the target.
         Quaternion startRotation = Quaternion.Euler(-angleInDegrees, 0f, 0f);
         shootPoint.transform.rotation = endRotation * startRotation;
-        GameObject clone = (GameObject)Instantiate(bomb, shootPoint.transform.position, transform.rotation);
+        GameObject clone = Instantiate(bomb, shootPoint.transform.position, transform.rotation);
         selfDestroy script = clone.GetComponent<selfDestroy>();
         script.atk = dmg;
         clone.GetComponent<Rigidbody>().AddForce(shootPoint.transform.forward * throwBombSpeed, ForceMode.Impulse);

@@ -132,7 +132,7 @@ public class cannonshotScript : MonoBehaviour {
             Instantiate(parti, transform.position, Quaternion.identity);
             source.PlayOneShot(shot, 0.6f);
 
-            GameObject clone = Instantiate(cannonballPrefab, transform.position + transform.forward, Quaternion.identity) as GameObject;
+            GameObject clone = Instantiate(cannonballPrefab, transform.position + transform.forward, Quaternion.identity);
            
             clone.GetComponent<Rigidbody>().AddForce(transform.forward * Force, ForceMode.Impulse);
             BalanceScript bal = GameObject.Find("Terrain").GetComponent<BalanceScript>();

@@ -169,7 +169,7 @@ public class respEnemy : MonoBehaviour
                 {
                     // Placed at the route's first marker, using that marker's position and
                     // rotation.
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -223,7 +223,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -259,7 +259,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -296,7 +296,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -333,7 +333,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -370,7 +370,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -406,7 +406,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -442,7 +442,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -479,7 +479,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -516,7 +516,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -552,7 +552,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -588,7 +588,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -626,7 +626,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -641,7 +641,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[5] = route1[6].transform;
                     // The second enemy is made in the same frame as the first, on the opposite
                     // route of the pair.
-                    GameObject currentEnemy1 = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -679,7 +679,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -692,7 +692,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -728,7 +728,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -741,7 +741,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -777,7 +777,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -790,7 +790,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1= Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1= Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -826,7 +826,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -839,7 +839,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -875,7 +875,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -888,7 +888,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -925,7 +925,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -939,7 +939,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
                     // Each enemy's hit points use its own type's share of the same hpAmount.
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -976,7 +976,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -989,7 +989,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1025,7 +1025,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1038,7 +1038,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1074,7 +1074,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1087,7 +1087,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1123,7 +1123,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1136,7 +1136,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1172,7 +1172,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1185,7 +1185,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1223,7 +1223,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1236,7 +1236,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1249,7 +1249,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1287,7 +1287,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1300,7 +1300,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1313,7 +1313,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route3[4].transform;
                     agent.points[4] = route3[5].transform;
                     agent.points[5] = route3[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1350,7 +1350,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1363,7 +1363,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route3[4].transform;
                     agent.points[4] = route3[5].transform;
                     agent.points[5] = route3[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1377,7 +1377,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[4] = route4[5].transform;
                     agent.points[5] = route4[6].transform;
                     // enemy[2] on route 1, at the full 360.
-                    GameObject currentEnemy2 = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1413,7 +1413,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1426,7 +1426,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route4[4].transform;
                     agent.points[4] = route4[5].transform;
                     agent.points[5] = route4[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1439,7 +1439,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1476,7 +1476,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[0], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1489,7 +1489,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[0], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1502,7 +1502,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[0], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1515,7 +1515,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route3[4].transform;
                     agent.points[4] = route3[5].transform;
                     agent.points[5] = route3[6].transform;
-                    GameObject currentEnemy3 = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy3 = Instantiate(enemy[0], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy3.GetComponentInChildren<Slider>();
                     health = currentEnemy3.GetComponent<health>();
                     agent = currentEnemy3.GetComponent<agent>();
@@ -1553,7 +1553,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[1], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1566,7 +1566,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[1], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1579,7 +1579,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[1], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1592,7 +1592,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route3[4].transform;
                     agent.points[4] = route3[5].transform;
                     agent.points[5] = route3[6].transform;
-                    GameObject currentEnemy3 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy3 = Instantiate(enemy[1], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy3.GetComponentInChildren<Slider>();
                     health = currentEnemy3.GetComponent<health>();
                     agent = currentEnemy3.GetComponent<agent>();
@@ -1630,7 +1630,7 @@ public class respEnemy : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer >= howOften)
                 {
-                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy = Instantiate(enemy[2], route1[0].transform.position, route1[0].transform.rotation);
                     slider = currentEnemy.GetComponentInChildren<Slider>();
                     health = currentEnemy.GetComponent<health>();
                     agent = currentEnemy.GetComponent<agent>();
@@ -1643,7 +1643,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route1[4].transform;
                     agent.points[4] = route1[5].transform;
                     agent.points[5] = route1[6].transform;
-                    GameObject currentEnemy1 = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy1 = Instantiate(enemy[2], route2[0].transform.position, route2[0].transform.rotation);
                     slider = currentEnemy1.GetComponentInChildren<Slider>();
                     health = currentEnemy1.GetComponent<health>();
                     agent = currentEnemy1.GetComponent<agent>();
@@ -1656,7 +1656,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route2[4].transform;
                     agent.points[4] = route2[5].transform;
                     agent.points[5] = route2[6].transform;
-                    GameObject currentEnemy2 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy2 = Instantiate(enemy[2], route3[0].transform.position, route3[0].transform.rotation);
                     slider = currentEnemy2.GetComponentInChildren<Slider>();
                     health = currentEnemy2.GetComponent<health>();
                     agent = currentEnemy2.GetComponent<agent>();
@@ -1669,7 +1669,7 @@ public class respEnemy : MonoBehaviour
                     agent.points[3] = route3[4].transform;
                     agent.points[4] = route3[5].transform;
                     agent.points[5] = route3[6].transform;
-                    GameObject currentEnemy3 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation) as GameObject;
+                    GameObject currentEnemy3 = Instantiate(enemy[2], route4[0].transform.position, route4[0].transform.rotation);
                     slider = currentEnemy3.GetComponentInChildren<Slider>();
                     health = currentEnemy3.GetComponent<health>();
                     agent = currentEnemy3.GetComponent<agent>();

@@ -47,7 +47,7 @@ public class spawner : MonoBehaviour {
             lightningScript.Trigger();
             n++;
             timer = 0.0f;
-            GameObject newEnemy = (GameObject)Instantiate(enemies[i], whereami.position, Quaternion.identity);
+            GameObject newEnemy = Instantiate(enemies[i], whereami.position, Quaternion.identity);
             // The prefab needs agent and health components; it gets this spawner's path points.
             agent script = newEnemy.GetComponent<agent>();
             script.points = points;

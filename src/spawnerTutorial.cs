@@ -48,7 +48,7 @@ public class spawnerTutorial : MonoBehaviour
         {
             LightningBoltPrefabScript lightningScript = blyskawica.GetComponent<LightningBoltPrefabScript>();
             lightningScript.Trigger();
-            var enemy = (GameObject)Instantiate(enemies[n], transform.position, Quaternion.identity);
+            var enemy = Instantiate(enemies[n], transform.position, Quaternion.identity);
             var script = enemy.GetComponent<agent>();
             script.points = points;
             mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();
@@ -67,7 +67,7 @@ public class spawnerTutorial : MonoBehaviour
         {
             LightningBoltPrefabScript lightningScript = blyskawica.GetComponent<LightningBoltPrefabScript>();
             lightningScript.Trigger();
-            var enemy = (GameObject)Instantiate(spiders[i], transform.position, Quaternion.identity);
+            var enemy = Instantiate(spiders[i], transform.position, Quaternion.identity);
             var script = enemy.GetComponent<agent>();
             script.points = points;
             mouseclick2 changer = GameObject.FindWithTag("terrain").GetComponent<mouseclick2>();

@@ -347,7 +347,7 @@ public class specialattack : MonoBehaviour
 			{
 				Destroy(inHand1);
 				inHand1 = null;
-				GameObject ball = Instantiate(specialAttackPrefab3, hitInfo.point + new Vector3(0,0.1f,0), specialAttackPrefab1.transform.rotation) as GameObject;
+				GameObject ball = Instantiate(specialAttackPrefab3, hitInfo.point + new Vector3(0,0.1f,0), specialAttackPrefab1.transform.rotation);
 				selfDestroy[] self = ball.GetComponentsInChildren<selfDestroy>();
 				foreach (var script in self)
 				{
@@ -476,7 +476,7 @@ public class specialattack : MonoBehaviour
 	{
 		if (canUse2 == true && isInHand1 == false && isInHand2 == false)
 		{
-			inHand1 = Instantiate(specialAttackPrefab1, hitInfo.point, specialAttackPrefab1.transform.rotation) as GameObject;
+			inHand1 = Instantiate(specialAttackPrefab1, hitInfo.point, specialAttackPrefab1.transform.rotation);
 			isInHand1 = true;
 			attack1 = true;
 		}
@@ -498,7 +498,7 @@ public class specialattack : MonoBehaviour
 			if (timer >= 0.5 && i == 0)
 			{
 				towers[3].transform.LookAt(targets[0]);
-				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[0];
 				rocketdrive.damage = damageRockets;
@@ -508,7 +508,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 1)
 			{
 				towers[3].transform.LookAt(targets[1]);
-				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[1];
 				rocketdrive.damage = damageRockets;
@@ -518,7 +518,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 2)
 			{
 				towers[3].transform.LookAt(targets[2]);
-				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[2];
 				rocketdrive.damage = damageRockets;
@@ -528,7 +528,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 3)
 			{
 				towers[3].transform.LookAt(targets[3]);
-				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire11.transform.position, fire11.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[3];
 				rocketdrive.damage = damageRockets;
@@ -549,7 +549,7 @@ public class specialattack : MonoBehaviour
 			if (timer >= 0.4 && i == 0)
 			{
 				towers[4].transform.LookAt(targets[0]);
-				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[0];
 				rocketdrive.damage = damageRockets;
@@ -558,7 +558,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 1)
 			{
 				towers[4].transform.LookAt(targets[4]);
-				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[4];
 				rocketdrive.damage = damageRockets;
@@ -570,7 +570,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 2)
 			{
 				towers[4].transform.LookAt(targets[1]);
-				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[1];
 				rocketdrive.damage = damageRockets;
@@ -579,7 +579,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 3)
 			{
 				towers[4].transform.LookAt(targets[5]);
-				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[5];
 				rocketdrive.damage = damageRockets;
@@ -591,7 +591,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 4)
 			{
 				towers[4].transform.LookAt(targets[2]);
-				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[2];
 				rocketdrive.damage = damageRockets;
@@ -600,7 +600,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 5)
 			{
 				towers[4].transform.LookAt(targets[6]);
-				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[6];
 				rocketdrive.damage = damageRockets;
@@ -612,7 +612,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 6)
 			{
 				towers[4].transform.LookAt(targets[3]);
-				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire21.transform.position, fire21.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[3];
 				rocketdrive.damage = damageRockets;
@@ -621,7 +621,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 7)
 			{
 				towers[4].transform.LookAt(targets[7]);
-				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire22.transform.position, fire22.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[7];
 				rocketdrive.damage = damageRockets;
@@ -641,7 +641,7 @@ public class specialattack : MonoBehaviour
 			if (timer >= 0.4 && i == 0)
 			{
 				towers[5].transform.LookAt(targets[0]);
-				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[0];
 				rocketdrive.damage = damageRockets;
@@ -650,7 +650,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 1)
 			{
 				towers[5].transform.LookAt(targets[8]);
-				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[8];
 				rocketdrive.damage = damageRockets;
@@ -659,7 +659,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.6 && i == 2)
 			{
 				towers[5].transform.LookAt(targets[4]);
-				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[4];
 				rocketdrive.damage = damageRockets;
@@ -668,7 +668,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.7 && i == 3)
 			{
 				towers[5].transform.LookAt(targets[9]);
-				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[9];
 				rocketdrive.damage = damageRockets;
@@ -680,7 +680,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 4)
 			{
 				towers[5].transform.LookAt(targets[1]);
-				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[1];
 				rocketdrive.damage = damageRockets;
@@ -689,7 +689,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 5)
 			{
 				towers[5].transform.LookAt(targets[10]);
-				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[10];
 				rocketdrive.damage = damageRockets;
@@ -698,7 +698,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.6 && i == 6)
 			{
 				towers[5].transform.LookAt(targets[5]);
-				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[5];
 				rocketdrive.damage = damageRockets;
@@ -707,7 +707,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.7 && i == 7)
 			{
 				towers[5].transform.LookAt(targets[11]);
-				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[11];
 				rocketdrive.damage = damageRockets;
@@ -719,7 +719,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 8)
 			{
 				towers[5].transform.LookAt(targets[2]);
-				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[2];
 				rocketdrive.damage = damageRockets;
@@ -728,7 +728,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 9)
 			{
 				towers[5].transform.LookAt(targets[12]);
-				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[12];
 				rocketdrive.damage = damageRockets;
@@ -737,7 +737,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.6 && i == 10)
 			{
 				towers[5].transform.LookAt(targets[6]);
-				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[6];
 				rocketdrive.damage = damageRockets;
@@ -746,7 +746,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.7 && i == 11)
 			{
 				towers[5].transform.LookAt(targets[13]);
-				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[13];
 				rocketdrive.damage = damageRockets;
@@ -758,7 +758,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.4 && i == 12)
 			{
 				towers[5].transform.LookAt(targets[3]);
-				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire31.transform.position, fire31.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[3];
 				rocketdrive.damage = damageRockets;
@@ -767,7 +767,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.5 && i == 13)
 			{
 				towers[5].transform.LookAt(targets[14]);
-				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire32.transform.position, fire32.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[14];
 				rocketdrive.damage = damageRockets;
@@ -776,7 +776,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.6 && i == 14)
 			{
 				towers[5].transform.LookAt(targets[7]);
-				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire33.transform.position, fire33.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[7];
 				rocketdrive.damage = damageRockets;
@@ -785,7 +785,7 @@ public class specialattack : MonoBehaviour
 			else if (timer >= 0.7 && i == 15)
 			{
 				towers[5].transform.LookAt(targets[15]);
-				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation) as GameObject;
+				GameObject rocket = Instantiate(rocketPrefab, fire34.transform.position, fire34.transform.rotation);
 				rocketDrive rocketdrive = rocket.GetComponent<rocketDrive>();
 				rocketdrive.enemy = targets[15];
 				rocketdrive.damage = damageRockets;
@@ -822,7 +822,7 @@ public class specialattack : MonoBehaviour
 				if (entity != null && hp.life > 0)
 				{
 					fireballsLaunched++;
-					GameObject fireball = Instantiate(fireballPrefab, fire34.transform.position + new Vector3(30, 50, 40), fire34.transform.rotation) as GameObject;
+					GameObject fireball = Instantiate(fireballPrefab, fire34.transform.position + new Vector3(30, 50, 40), fire34.transform.rotation);
 					fireballDrive fireballdrive = fireball.GetComponent<fireballDrive>();
 					fireballdrive.enemy = entity;
 					fireballdrive.damage = damageFireball;
@@ -847,7 +847,7 @@ public class specialattack : MonoBehaviour
 	{
 		if (canUse3 == true && isInHand1 == false && isInHand2 == false)
 		{
-			inHand1 = Instantiate(specialAttack3Ghost, hitInfo.point + new Vector3(0,1,0), specialAttack3Ghost.transform.rotation) as GameObject;
+			inHand1 = Instantiate(specialAttack3Ghost, hitInfo.point + new Vector3(0,1,0), specialAttack3Ghost.transform.rotation);
 			isInHand1 = true;
 			attack3 = true;
 		}
@@ -1253,7 +1253,7 @@ public class specialattack : MonoBehaviour
 		if (timer3 >= 1f)
 		{
 			bombersLaunched++;
-            GameObject bomber1 = Instantiate(bomber, bomberGeneratorPartivcle.transform.position, bomber.transform.rotation) as GameObject;
+            GameObject bomber1 = Instantiate(bomber, bomberGeneratorPartivcle.transform.position, bomber.transform.rotation);
             bombersOnMap.Add(bomber1);
 			bomberAgent bombeagent = bomber1.GetComponent<bomberAgent>();
 			bombeagent.damage = damageBomber;

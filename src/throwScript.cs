@@ -41,7 +41,7 @@ public class throwScript : MonoBehaviour {
             countdownToNextShoot = 0;
             // Spawning one unit ahead of the camera keeps the grenade from starting inside the
             // viewer.
-            GameObject clone = Instantiate(granadePrefab, Camera.main.transform.position + Camera.main.transform.forward , Camera.main.transform.rotation) as GameObject;
+            GameObject clone = Instantiate(granadePrefab, Camera.main.transform.position + Camera.main.transform.forward , Camera.main.transform.rotation);
 
             clone.GetComponent<Rigidbody>().AddForce(Camera.main.transform.forward * speed , ForceMode.Impulse);
         }
