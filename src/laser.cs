@@ -18,7 +18,7 @@ public class laser : MonoBehaviour {
 	/// <summary>
 	/// Layer mask passed to Physics.Raycast.
 	/// </summary>
-	private int ignoreLayer=5121;
+	private int hitLayers=5121;
 	private float range=500f;
 	public float dmg=100f;
 	
@@ -140,7 +140,7 @@ public class laser : MonoBehaviour {
 				l2.enabled = true;
 
 		RaycastHit rayHit;
-		if (Physics.Raycast(ray, out rayHit, range, ignoreLayer))
+		if (Physics.Raycast(ray, out rayHit, range, hitLayers))
 		{
 			Vector3 hitPoint = rayHit.point;
 			 GameObject target =  rayHit.collider.gameObject;

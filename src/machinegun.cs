@@ -50,7 +50,7 @@ public class machinegun : MonoBehaviour {
 	public float dmg=25f;
 	public float speed=0.05f;
 
-	private int ignoreLayer=5121;
+	private int hitLayers=5121;
 
 
 
@@ -112,7 +112,7 @@ public class machinegun : MonoBehaviour {
                 source.PlayOneShot (fire);
 
 				RaycastHit rayHit;
-				if (Physics.Raycast (ray, out rayHit, range, ignoreLayer)) {
+				if (Physics.Raycast (ray, out rayHit, range, hitLayers)) {
 					// hitPoint is kept in a field so that hit() can spawn effects where the ray
 					// struck.
 					hitPoint = rayHit.point;

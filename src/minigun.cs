@@ -19,7 +19,7 @@ public class minigun : MonoBehaviour {
     /// <summary>
     /// Layer mask for the raycast; only colliders on the layers set in this mask can be hit.
     /// </summary>
-    private int ignoreLayer = 5121;// игнорирование зон игнорирования стрельбы
+    private int hitLayers = 5121;// игнорирование зон игнорирования стрельбы
     private bool canShoot = true;
     public bool heatFalling = true;
     public AudioSource source;
@@ -105,7 +105,7 @@ public class minigun : MonoBehaviour {
                     // 3 heat per shot; at 20 shots per second that is 60 per second, equal to the
                     // drain rate while heatFalling is set.
                     heat.heat += 3f;
-                    if (Physics.Raycast(ray, out Hit, range, ignoreLayer))
+                    if (Physics.Raycast(ray, out Hit, range, hitLayers))
                     {
                         hitPoint = Hit.point;
                         GameObject go = Hit.collider.gameObject;

@@ -16,7 +16,7 @@ public class minigunGreen : MonoBehaviour {
 	public List<GameObject> enemies = new List<GameObject>();
 	public GameObject hit1;
 	public GameObject hit2;
-	int ignoreLayer = 1 << 12;
+	int hitLayers = 1 << 12;
 	public float dmg = 1;
 	public float speed = 0.05f;
 	float range = 500;
@@ -70,7 +70,7 @@ public class minigunGreen : MonoBehaviour {
 				RaycastHit hit;
 				// Damage is limited to one hit every speed seconds, 0.05 by default, yet the
 				// particles still play every frame while it is firing.
-				if(Physics.Raycast(ray,out hit,range,ignoreLayer) && timer >= speed ){
+				if(Physics.Raycast(ray,out hit,range,hitLayers) && timer >= speed ){
 						source.PlayOneShot(fire);
 						hitPoint = hit.point;
 						this.hit(hit.collider.gameObject);

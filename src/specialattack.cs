@@ -144,7 +144,7 @@ public class specialattack : MonoBehaviour
 	/// <summary>
 	/// This mask contains only layer 19, so the aiming raycast hits colliders on that layer alone.
 	/// </summary>
-	private int ignoreLayer = 1 << 19;
+	private int hitLayers = 1 << 19;
 	/// <summary>
 	/// rocketTier (1, 2 or 3) and canonTier are the rocket and cannon tiers. a is the 1-based index of the
 	/// next cannon shot, from 1 to 16.
@@ -241,7 +241,7 @@ public class specialattack : MonoBehaviour
 		// hitInfo keeps the last surface point under the mouse. If the ray misses, every placement
 		// and aim below reuses that previous point.
 		RaycastHit hit;
-		if (Physics.Raycast(ray, out hit, range, ignoreLayer))
+		if (Physics.Raycast(ray, out hit, range, hitLayers))
 		{
 			hitInfo = hit;
 			if (inHand1 != null)

@@ -16,7 +16,7 @@ public class tesla : MonoBehaviour {
     /// <summary>
     /// Layer mask for the beam raycast; only colliders on these layers can be hit.
     /// </summary>
-    private int ignoreLayer = 4096;
+    private int hitLayers = 4096;
     private float range = 14f;
     public float dmg = 5f;
 
@@ -109,7 +109,7 @@ public class tesla : MonoBehaviour {
                     RaycastHit Hit;
                     // The ray strikes the first collider in the mask, which may not be enemies[i];
                     // damage goes to whatever was struck.
-                    if (Physics.Raycast(ray, out Hit, range, ignoreLayer) && timers[i] >= 0.25f)
+                    if (Physics.Raycast(ray, out Hit, range, hitLayers) && timers[i] >= 0.25f)
                     {
                         Vector3 hitPoint = Hit.point;
                         GameObject go = Hit.collider.gameObject;

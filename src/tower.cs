@@ -14,7 +14,7 @@ public class tower : MonoBehaviour {
 	/// <summary>
 	/// Layer mask 1 &lt;&lt; 12 limits the raycast to layer 12 only.
 	/// </summary>
-	int ignoreLayer = 1 << 12;
+	int hitLayers = 1 << 12;
 	float range = 50;
 	public float dmg = 10;
 	public double speed = 2;
@@ -72,7 +72,7 @@ public class tower : MonoBehaviour {
 				Ray ray = new Ray(towerX.transform.position,relativePosition);
 				Debug.DrawRay(towerX.transform.position,relativePosition,Color.green);
 				RaycastHit hit;
-				if(Physics.Raycast(ray,out hit,range,ignoreLayer)){
+				if(Physics.Raycast(ray,out hit,range,hitLayers)){
 					GameObject hitObject = hit.collider.gameObject;
 					Vector3 hitPoint = hit.point;
 					Instantiate(explosion , hitPoint ,transform.rotation);
